@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Management;
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
-using TabControlEX;
 
 namespace Sirius
 {

@@ -375,7 +375,7 @@ namespace Sirius
 
 
             //transfer the user's settings to the visualization controls
-            int i = this.zoneVisualization1.BumperObject.DeltaY4Side;
+            int i = (int)this.zoneVisualization1.BumperObject.DeltaY4Side;
             double j = 0;
 
             if (this.SystemModeFront == false)

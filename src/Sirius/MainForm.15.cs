@@ -8,49 +8,6 @@ namespace Sirius
     public partial class MainForm : Form
     {
         #region Page 3
-        bool SystemModeFront;
-        SystemConfig ECURealConfig;
-        SystemConfig Config2Upload;
-        private CustomCtrls.LedCtrlWithText Display_output_enable;
-        private CustomCtrls.LedCtrlWithText led_Mode;
-        private ComboBox Ctrl_TimeOut;
-        private CustomCtrls.LedCtrlWithText led_Activation_by_15;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Blind_S3S2;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Blind_S4S3;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Blind_S3;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Blind_S2;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Blind_S4;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Blind_S1;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Blind_S2S1;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_HazardTB_S3;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_HazardTB_S1;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_HazardTB_S2;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_HazardTB_S4;
-        private CustomCtrls.LedCtrlWithText ActivationByOdometer;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Front_Hazard_S1;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Front_Hazard_S4;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Front_Hazard_S2;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Front_Hazard_S3;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_FrontDynamicCentral;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_FrontDynamicSide;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_FrontStaticCentral;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_FrontStaticSide;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_RearDynamicCentral;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_RearDynamicSide;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Hazard_S1;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Hazard_S4;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Hazard_S2;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_Rear_Hazard_S3;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_RearStaticCentral;
-        private BarCtrls.UpDownNumericCtrlWithLabel Zone_RearStaticSide;
-        private BumperVisualizationControls.SensorsDistanceVisualization sensorsDistanceVisualization1;
-        private TableLayoutPanel tbl_page3_sub_ctrl;
-        private TableLayoutPanel tbl_Front_side;
-        private TableLayoutPanel tbl_Front_central;
-        private ComboBox Sensitivity_Selection;
-        private TableLayoutPanel tbl_Rear_Side_ctrl;
-        private TableLayoutPanel tbl_rear_central_ctrl;
-        private CustomCtrls.LedCtrlWithText LedCtrl_Front;
         /// <summary>
         /// Reload the system configuration on the graphical visualization of 
         /// the sensors and distances
@@ -686,16 +643,6 @@ namespace Sirius
         private int SystemSensorDistanceCentralRear;
         private int SystemSensorDistanceSideFront;
         private int SystemSensorDistanceCentralFront;
-        private ComboBox Dist_Front_Side_par;
-        private ComboBox Dist_Rear_Side_par;
-        private ComboBox Dist_Rear_Center_par;
-        private ComboBox ECU_Sound_vol_val;
-        private CustomCtrls.CustomNumericUpDown ThirdDist_par;
-        private CustomCtrls.CustomNumericUpDown FirstDist_par;
-        private CustomCtrls.CustomNumericUpDown FourthDist_par;
-        private CustomCtrls.CustomNumericUpDown SecondDist_par;
-        private CustomCtrls.CustomNumericUpDown FifthDist_par;
-        private ComboBox Dist_Front_Center_par;
         #endregion
     }
 }

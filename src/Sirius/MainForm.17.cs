@@ -11,8 +11,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Management;
 
 // The AutoUpdate classes
-using Sirius.AutoUpdateClass;
-using Sirius.IniClass;
 #endregion
 
 namespace Sirius
@@ -256,7 +254,7 @@ namespace Sirius
                 // The embedded default document is the template that gets written back to disk.
                 // Every section below copies the local values into it before the save, so its
                 // layout, not the local file's, decides the shape of the saved file.
-                XmlDefaultCong_file = GetType().Assembly.GetManifestResourceStream("Sirius.AutoUpdateClass.XML_Local_Default.SiriusII_Local_Config.xml");
+                XmlDefaultCong_file = GetType().Assembly.GetManifestResourceStream("Sirius.AutoUpdate.XML_Local_Default.SiriusII_Local_Config.xml");
                 try
                 {
                     XmlCong_file = new FileStream(Xml_DocPath, FileMode.Open);
@@ -266,7 +264,7 @@ namespace Sirius
                     // If the local file cannot be opened for any reason, a second copy of the same
                     // embedded resource stands in for it. Both documents then start from the
                     // defaults, and the saved file is rebuilt from them.
-                    XmlCong_file = GetType().Assembly.GetManifestResourceStream("Sirius.AutoUpdateClass.XML_Local_Default.SiriusII_Local_Config.xml");
+                    XmlCong_file = GetType().Assembly.GetManifestResourceStream("Sirius.AutoUpdate.XML_Local_Default.SiriusII_Local_Config.xml");
                 }
 
                 // If either stream is null, nothing is read or saved and the installed versions
@@ -546,7 +544,7 @@ namespace Sirius
                                 // and InfoTextPath is appended as it stands. The stored path must
                                 // therefore begin with a backslash, e.g. "\Help\info.txt", for the
                                 // file check to find it.
-                                String CurrDir = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\'));
+                                String CurrDir = Path.GetDirectoryName(Application.ExecutablePath);
                                 // A recorded help text whose file is gone is treated as version
                                 // 0.0, and that value is written back, marking it as not
                                 // installed.
@@ -597,7 +595,7 @@ namespace Sirius
                             if (XmlNode_pasta != null)
                             {
                                 InfoTextPath = XmlNode_pasta.InnerText;
-                                String CurrDir = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\'));
+                                String CurrDir = Path.GetDirectoryName(Application.ExecutablePath);
                                 // The same existence check applies when the help text record comes
                                 // only from the template.
                                 if (!File.Exists(CurrDir + InfoTextPath))

@@ -8,11 +8,9 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Xml;
 
-using Sirius.AutoUpdate.Functions;
 using Sirius.BarCtrls;
 using Sirius.BumperVisualizationControls;
 using Sirius.InfoPublisherClass;
-using Sirius.ressources;
 
 using CustomCtrls;
 
@@ -381,7 +379,7 @@ namespace Sirius
 		/// </summary>
 		private string[,] BuildEEConfig2write(string[,] EEData2Change)
 		{
-			int Delta4Side = zoneVisualization1.BumperObject.DeltaY4Side;
+			int Delta4Side = (int)zoneVisualization1.BumperObject.DeltaY4Side;
 			string[,] EECurrentData;
 			
 			// Hacked to send a 0x00 parameter when value is 3
@@ -673,7 +671,7 @@ namespace Sirius
 			// Acts only on a right click, and only once the start image has been removed from the
 			// main panel.
 			if ((!Main_Panel.Controls.Contains(InitImg) && (e.Button == System.Windows.Forms.MouseButtons.Right))) {
-				string workingDirectory = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\'));
+				string workingDirectory = Path.GetDirectoryName(Application.ExecutablePath);
 				Activate();
 				// InfoTextPath is appended directly to the directory, so it must start with a path
 				// separator.

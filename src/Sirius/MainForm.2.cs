@@ -1,13 +1,9 @@
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Sirius.Threading;
 using Microsoft.Win32;
-using Sirius.CommunicationInterfaces;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
-using Sirius.CopyProtection;
-using Sirius.Comms.AppsAndFeatures;
 using System.Management;
 using System.ComponentModel;
 

@@ -430,7 +430,7 @@ namespace Sirius
 			{
 				FunctionInExecution = -1;
 				ExecutionTimer.Enabled = false;
-				if(Status == Pas290_DiagComunication.DiagCom_error_code.success)
+				if(Status == Pas290_DiagComunication.ErrorCode.Successful)
 				{
 					ReadWrite_retry = 0;
 					ECUStatus.TextColorOff = Color.MediumBlue;
@@ -497,10 +497,10 @@ namespace Sirius
 			{
 				FunctionInExecution = -1;
 				ExecutionTimer.Enabled = false;
-				if(Status == Pas290_DiagComunication.DiagCom_error_code.success)
+				if(Status == Pas290_DiagComunication.ErrorCode.Successful)
 				{
 					CustomMessageBoxPB.MyCustomMessageBoxPB.CloseWin();
-					string chemPath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\'))
+					string chemPath = Path.GetDirectoryName(Application.ExecutablePath)
 						+ FWPath;
 					// If the file is missing or will not load, nothing is shown and no flash
 					// starts.
@@ -508,7 +508,7 @@ namespace Sirius
 					{
 						//Init Boot Mode and Retrieve FW Version
 						FwVersion = DiagComunicationFunc.EnterBootMode();
-						if(!FwVersion.Contains("Error"))
+						if(!FwVersion.Contains("ERROR"))
 						{
 							LoadFWDataFromLocation();
 						}
@@ -550,7 +550,7 @@ namespace Sirius
 				FunctionInExecution = -1;
 				ExecutionTimer.Enabled = false;
 				CustomMessageBoxPB.MyCustomMessageBoxPB.CloseWin();
-				if(Status != Pas290_DiagComunication.DiagCom_error_code.success)
+				if(Status != Pas290_DiagComunication.ErrorCode.Successful)
 				{
 					Activate();
 					MessageBox.Show("Fail acquiring data from ParkMaster,please retry again!", "Error", MessageBoxButtons.OK ,MessageBoxIcon.Error ,MessageBoxDefaultButton.Button1);
@@ -579,7 +579,7 @@ namespace Sirius
 				FunctionInExecution = -1;
 				ExecutionTimer.Enabled = false;
 				
-				if(Status == Pas290_DiagComunication.DiagCom_error_code.success)
+				if(Status == Pas290_DiagComunication.ErrorCode.Successful)
 				{
 					led_EEpromFromECU.On = false;
 					led_EEpromFromECU.Color = Color.DarkGray;

@@ -303,7 +303,7 @@ namespace Sirius
                         if (versioniAggiornate == FwVersionUpdate.FwNotUpdate)
                         {
                             DialogResult result;
-                            if (eeok == EECompatible.OK)
+                            if (eeok == EECompatible.Compatible)
                             {
                                 EEcompatible = true;
                                
@@ -326,12 +326,12 @@ namespace Sirius
                                 // Directory of the executable without its final backslash, with
                                 // FWPath appended. FWPath must therefore start with a separator to
                                 // form a valid path.
-                                string FWLocation = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\'))  + FWPath;
+                                string FWLocation = Path.GetDirectoryName(Application.ExecutablePath)  + FWPath;
                                 
 
                                 // With an incompatible EEPROM, reflashing goes through
                                 // UpdateCfg4ReFlash instead of the direct boot-mode path below.
-                                if (eeok != EECompatible.OK)
+                                if (eeok != EECompatible.Compatible)
                                 {
                                     UpdateCfg4ReFlash();
                                 }
@@ -347,10 +347,10 @@ namespace Sirius
                                         if (DiagComunicationFunc.load_firmware(FWLocation, ref FW_Data))
                                         {
                                             // FwVersion is overwritten with the boot-mode reply.
-                                            // Any reply containing "Error" means the unit did not
+                                            // Any reply containing "ERROR" means the unit did not
                                             // enter boot mode, so flashing is not started.
                                             FwVersion = DiagComunicationFunc.EnterBootMode();
-                                            if (!FwVersion.Contains("Error"))
+                                            if (!FwVersion.Contains("ERROR"))
                                             {
                                                 LoadFWDataFromLocation();
                                             }
@@ -365,7 +365,7 @@ namespace Sirius
                                 }
                             }
                             else //se non voglio aggiornare
-                                if (eeok == EECompatible.OK) //se è compatibile leggo EEPROM
+                                if (eeok == EECompatible.Compatible) //se è compatibile leggo EEPROM
                                 {
                                     // Declining the update with a compatible EEPROM falls back to
                                     // a full EEPROM read. Function 13 lets the timer handler know
@@ -397,7 +397,7 @@ namespace Sirius
                             // compatibility checked and read.
                             if (versioniAggiornate == FwVersionUpdate.FwUpdate)
                             {
-                                if (eeok == EECompatible.OK)
+                                if (eeok == EECompatible.Compatible)
                                 {
                                     EEcompatible = true;
                                     DiagComunicationFunc.progress = 0;  //init progress bar
@@ -458,7 +458,7 @@ namespace Sirius
         /// </summary>
         private void LoadFWDataFromLocation()
         {
-            string FWLocation = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\')) + FWPath;
+            string FWLocation = Path.GetDirectoryName(Application.ExecutablePath) + FWPath;
             if (System.IO.File.Exists(FWLocation))
             {
                 // Every row is cleared before loading. Column 0 holds the row's start address as 4

@@ -719,7 +719,7 @@ namespace Sirius
         {
             // Everything after the last backslash is cut, leaving the folder of the executable.
             // The dialog opens in the configuration subfolder if that folder exists.
-            string path = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\'));
+            string path = Path.GetDirectoryName(Application.ExecutablePath);
             if (Directory.Exists(path + CFGZipPath))
                 LoadFileDialog.InitialDirectory = path + CFGZipPath;
             else

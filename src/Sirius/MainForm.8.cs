@@ -13,17 +13,11 @@ using CustomMessageBox;
 using CustomMessageBoxPB;
 using AutoUpdaterDotNET;
 using CanDeviceFinder;
-using TabControlEX;
-using ElecromechProcess;
-using DevicePortStatus;
-using WeeGeeLog;
 
 using ICSharpCode.SharpZipLib.Zip;  // for unziping
 
 using Sirius.BarCtrls;
 using Sirius.InfoPublisherClass;
-using Sirius.ZonesGraph;             // for ZoneVisualization
-using Sirius.ExportToPDF;
 
 
 namespace Sirius
@@ -183,10 +177,10 @@ namespace Sirius
             // The progress box is opened after the thread and timer have started. The timer is
             // left to follow and close it.
             CustomMessageBoxPB.MyCustomMessageBoxPB.Show("Updating ParkMaster,please wait!!!",
-                                                    CYButton.Abort,
+                                                    512,
                                                     this.Icon,
-                                                    this.largeIcon,
-                                                    this.smallIcon);
+                                                    largeIcon,
+                                                    smallIcon);
         } // end Btn_uploadClick
 
 
@@ -257,7 +251,7 @@ namespace Sirius
         {
             // Folder of the executable without a trailing backslash. The CFG and info paths are
             // appended directly, so they must start with a separator.
-            string appfolder = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'));
+            string appfolder = Path.GetDirectoryName(Application.ExecutablePath);
             
             // A sensor count other than 2, 3 or 4 falls back to the 4-sensor factory file.
             switch (SenN)
@@ -284,10 +278,10 @@ namespace Sirius
                 Execution.Start();
                 ExecutionTimer.Enabled = true;
                 CustomMessageBoxPB.MyCustomMessageBoxPB.Show("Erasing ParkMaster configuration,please wait!!!",
-                                                        CYButton.Abort,
+                                                        512,
                                                         this.Icon,
-                                                        this.largeIcon,
-                                                        this.smallIcon);
+                                                        largeIcon,
+                                                        smallIcon);
             }
             else
             {
@@ -306,7 +300,7 @@ namespace Sirius
         #region CONFIGURATION FILE
         void LoadCFG2SClick(object sender, EventArgs e)
         {
-            string appfolder = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'));
+            string appfolder = Path.GetDirectoryName(Application.ExecutablePath);
             
             LoadFileDialog.FileName = (appfolder+CFG2Path);
             try
@@ -352,7 +346,7 @@ namespace Sirius
 
         void LoadCFG3SClick(object sender, EventArgs e)
         {
-            string appfolder = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'));
+            string appfolder = Path.GetDirectoryName(Application.ExecutablePath);
             
             LoadFileDialog.FileName = (appfolder+CFG3Path);
             try
@@ -393,7 +387,7 @@ namespace Sirius
 
         void LoadCFG4SClick(object sender, EventArgs e)
         {
-            string appfolder = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'));
+            string appfolder = Path.GetDirectoryName(Application.ExecutablePath);
             
             LoadFileDialog.FileName = (appfolder+CFG4Path);
             try
@@ -526,8 +520,8 @@ namespace Sirius
                                                 CustomMessageBoxPB.MyCustomMessageBoxPB.Show("Please wait SiriusII restarts!!!",
                                                                     5000,
                                                                     this.Icon,
-                                                                    this.largeIcon,
-                                                                    this.smallIcon);
+                                                                    largeIcon,
+                                                                    smallIcon);
                                                 return;
                                             }
                                             else
@@ -617,8 +611,8 @@ namespace Sirius
                                             CustomMessageBoxPB.MyCustomMessageBoxPB.Show("Please wait SiriusII restarts!!!",
                                                                 5000,
                                                                 this.Icon,
-                                                                this.largeIcon,
-                                                                this.smallIcon);
+                                                                largeIcon,
+                                                                smallIcon);
                                             return;
                                         }
                                         else
@@ -669,7 +663,7 @@ namespace Sirius
 
                     if (!(AutoUpdater.connectionFailed))
                     {
-                        string appfolder = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'));
+                        string appfolder = Path.GetDirectoryName(Application.ExecutablePath);
                         
                         this.Activate();
                         if (File.Exists(appfolder+InfoTextPath))
@@ -704,7 +698,7 @@ namespace Sirius
                     }   // end if (!(AutoUpdater.connectionFailed))
                     else        // no connection,just check file is downloaded
                     {
-                        string appfolder = Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf('\\'));
+                        string appfolder = Path.GetDirectoryName(Application.ExecutablePath);
                         
                         this.Activate();
                         if (!File.Exists(appfolder+InfoTextPath))
@@ -742,8 +736,8 @@ namespace Sirius
                                         this.Icon,
                                         DataLinkerFinder.DataLinkerFound.ToArray(),
                                         out usbport,
-                                        this.largeIcon,
-                                        this.smallIcon);
+                                        largeIcon,
+                                        smallIcon);
                         }
                         else if(DataLinkerFinder.DataLinkerFound.Count == 0)
                         {
@@ -765,7 +759,7 @@ namespace Sirius
                         //           DataLinkerFinder.DataLinkerFound.Count >= 1
                         Status = DiagComunicationFunc.OpenSerialPort(usbport);
         
-                        if (Status == DevSerialPortStatus.Isopen)
+                        if (Status == Pas290_DiagComunication.ErrorCode.Successful)
                         {
                             // Serial port is opened,checking what files could be read
                             if (Main_Panel.Controls.Contains(this.InitImg))

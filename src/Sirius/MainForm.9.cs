@@ -16,7 +16,6 @@ using Pas290_DiagComunication;
 using Sirius.BarCtrls;
 using Sirius.BumperVisualizationControls;
 using System.Collections.Generic;
-using TabControlEX;
 
 
 
@@ -235,7 +234,7 @@ namespace Sirius
                 EEDataRead = DiagComunicationFunc.ReadEE(0x400, 512, true);
                 if (EEDataRead.Length != 0)
                 {
-                    if (EEDataRead.Length == 512)
+                    if (EEDataRead[EEDataRead.Length - 1] != null)
                     {
                         Status = ErrorCode.Successful;
                     }

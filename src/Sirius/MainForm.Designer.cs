@@ -5,11 +5,9 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
-using TabControlEX;
 using CustomCtrls;
 using System.Media;
 using System.Linq;
-using LED_ON;
 
 namespace Sirius
 {

@@ -102,43 +102,6 @@ namespace Sirius
 
         #region System parameter
         /// <summary>
-        /// The values are explicit, so the members can be reordered without changing their numbers.
-        /// EMPTY = 0 is also the default of an unassigned TypeFile field, which means FileLoaded
-        /// reads as EMPTY until a file type is set.
-        /// </summary>
-        private enum TypeFile
-        { 
-            EMPTY=0,
-            XML_CFG=1,
-            BCK_CFG=2
-        }
-
-        //ECU Real configuration stored during the entering mode
-        private struct SystemConfig
-        {
-            public int SensitivityF;
-            public int SensitivityR;
-            public int Ranges65EE;
-            public int Ranges87EE;
-            public int Ranges5432EE;
-            public bool TurnLeft;
-            public bool TurnRight;
-            public bool Brake;
-            public bool BackCam;
-            public bool EnableBuzz;
-            public bool EnableSpk;
-            public bool OdometerActive;
-            public bool TwoSensorsActive;
-            public bool ThreeSensorsActive;
-            public bool FourSensorsActive;
-            public float DistSF;
-            public float DistCF;
-            public float DistSR;
-            public float DistCR;
-
-        }
-
-        /// <summary>
         /// WM_NCLBUTTONDOWN sent with HT_CAPTION as the hit-test code makes Windows handle a mouse
         /// press as if it were on the title bar. This lets a borderless form be dragged by its
         /// client area.
