@@ -83,7 +83,7 @@ namespace CustomCtrls
             protected set;
         }
 
-        public bool On
+        public virtual bool On
         {
             get { return _on; }
             set
