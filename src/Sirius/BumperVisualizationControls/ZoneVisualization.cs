@@ -2730,7 +2730,7 @@ namespace Sirius.BumperVisualizationControls
             return Math.Sqrt(Math.Pow((double)(S2.Y - S1.Y), 2) + Math.Pow((double)(S2.X - S1.X),2))/2;
         }
 
-        private void DrawSensorDistance()
+        protected void DrawSensorDistance()
         {
             GraphPane myPane = zedGraphControl1.GraphPane;
             SensorPos[] Sensors = new SensorPos[0];
@@ -3852,7 +3852,7 @@ namespace Sirius.BumperVisualizationControls
         /// <summary>
         /// Clear the graph and draw heads, bumper and zones again
         /// </summary>
-        public void redrawGraph()
+        public virtual void redrawGraph()
         {
             // Any exception stops the drawing part way through and is swallowed, and the graph
             // keeps whatever objects were added before the failure. For example, GetSensorPos
