@@ -6,11 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-// MainForm imports this namespace; nothing in it is used.
-namespace TabControlEX
-{
-}
-
 namespace Dotnetrix.Controls
 {
     public enum TabAppearanceEX
