@@ -12,17 +12,17 @@ using System.Threading;
 
 namespace CanDeviceFinder
 {
-    public static class DataLinkerFinder
+    public class DataLinkerFinder
     {
-        public static List<string> DataLinkerFound = new List<string>();
-        public static bool DataLinkerDriverIsInstalled;
-        public static Version DrvVersion = new Version("0.0");
-        public static volatile bool SearchingIsComplete;
+        public List<string> DataLinkerFound = new List<string>();
+        public bool DataLinkerDriverIsInstalled;
+        public Version DrvVersion = new Version("0.0");
+        public volatile bool SearchingIsComplete;
 
         /// <summary>
         /// Searches in the background; SearchingIsComplete is set when the results are in.
         /// </summary>
-        public static void StartSearching()
+        public void StartSearching()
         {
             Thread worker = new Thread(() =>
             {
@@ -36,7 +36,7 @@ namespace CanDeviceFinder
         /// <summary>
         /// Searches again at once; true when the driver is installed and an adapter port is present.
         /// </summary>
-        public static bool DeepSearch()
+        public bool DeepSearch()
         {
             DataLinkerDriverIsInstalled = ConfigurationManager.AppSettings["DataLinker_DriverInstalled"] == "true";
             DrvVersion = new Version(ConfigurationManager.AppSettings["DataLinker_DriverVersion"] ?? "0.0");
@@ -50,7 +50,7 @@ namespace CanDeviceFinder
         /// Called after the user was asked to unplug the adapter: true when no adapter port is
         /// present; with Wait it gives the user up to 10 s to unplug it.
         /// </summary>
-        public static bool DataLinkerIsRemoved(bool Wait)
+        public bool DataLinkerIsRemoved(bool Wait)
         {
             for (int i = 0; Wait && i < 20 && PresentPorts().Count > 0; i++)
             {
@@ -63,7 +63,7 @@ namespace CanDeviceFinder
         /// Called after the user was asked to plug the adapter in: true when an adapter port
         /// appears within 30 s.
         /// </summary>
-        public static bool DataLinkerIsReady()
+        public bool DataLinkerIsReady()
         {
             for (int i = 0; i < 60 && PresentPorts().Count == 0; i++)
             {
