@@ -20,13 +20,13 @@ FIELDS = [("0", 0, 0), ("1", 1, 1), ("5", 1, 0), ("2", 2, 2), ("3", 3, 3), ("6",
 
 
 class Ecu:
-    def __init__(self, a, master):
-        self.master, self.out = master, bytearray()
+    def __init__(self, a):
+        self.out = bytearray()
         # The tool finds the banner by this word and reads mode, sensor count and version from it.
         self.banner = "Cobra %s 0290-%02d REV: %s" % (a.mode, a.sensors, a.version)
         self.sensors, self.obstacle = a.sensors, a.obstacle
         self.ee = bytearray(b"\xff" * 512)
-        for rec in open(a.eeprom).read().split():
+        for rec in (r for r in open(a.eeprom).read().split() if r.startswith(":")):
             n, addr, kind = int(rec[1:3], 16), int(rec[3:7], 16), rec[7:9]
             if kind == "00" and EE_BASE <= addr and addr + n <= EE_BASE + 512:
                 self.ee[addr - EE_BASE:addr - EE_BASE + n] = bytes.fromhex(rec[9:9 + 2 * n])
@@ -193,7 +193,7 @@ def main():
     master, slave = os.openpty()
     tty.setraw(slave)  # shared by both ends; the slave stays open so the master never sees EIO
     os.set_blocking(master, False)
-    ecu = Ecu(a, master)
+    ecu = Ecu(a)
     if os.path.islink(a.link):
         os.unlink(a.link)
     os.symlink(os.ttyname(slave), a.link)
