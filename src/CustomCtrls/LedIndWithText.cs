@@ -230,11 +230,15 @@ namespace CustomCtrls
         /// <summary>
         /// With a transparent window the area behind changes on every move, so the handle is
         /// recreated to repaint over the new backdrop; base.OnMove is not called, so Move handlers
-        /// do not fire.
+        /// do not fire. Under Mono (X11) a handle recreated in the middle of a layout pass breaks
+        /// the layout, so there the lamp is only repainted.
         /// </summary>
         protected override void OnMove(EventArgs e)
         {
-            RecreateHandle(); 
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                RecreateHandle(); 
+            else
+                Invalidate();
         }
 
         /// <summary>
