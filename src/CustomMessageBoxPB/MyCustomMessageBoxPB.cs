@@ -139,7 +139,9 @@ namespace CustomMessageBoxPB
 
         static public void CloseWin()
         {
-            newMessageBoxPB.Dispose();
+            // Closed, not disposed: under Mono, disposing a box that ShowDialog still shows posts a quit that the
+            // next dialog takes (it returns at once) and leaves this ShowDialog running for ever.
+            newMessageBoxPB.Close();
             MaxValue = 1000000;
         }
 

@@ -321,6 +321,9 @@ namespace Sirius
 		/// </summary>
 		void ExecutionTimerTick(object sender, EventArgs e)
 		{
+			// Mono keeps a timer from ticking while its own Tick runs (its Busy field), so a progress box shown
+			// modally from a tick would never be closed by the next one; Windows ticks inside the modal loop.
+			typeof(System.Windows.Forms.Timer).GetField("Busy", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(ExecutionTimer, false);
 			switch(FunctionInExecution)
 			{
 				case 1:			EnterDiagModeExTick(true);
