@@ -553,6 +553,8 @@ namespace Sirius
             Dist_Rear_Side_par.SelectedIndex = int.Parse(ParData[6, 8], System.Globalization.NumberStyles.AllowHexSpecifier);
             Dist_Rear_Center_par.SelectedIndex = int.Parse(ParData[6, 9], System.Globalization.NumberStyles.AllowHexSpecifier);
             RearStaticSideVal = (int.Parse(ParData[6, 10], System.Globalization.NumberStyles.AllowHexSpecifier) * DistRes);
+            // The control holds it too before the hazard zones are set and redrawn, or their limits follow a stale side value.
+            Zone_RearStaticSide.Value = RearStaticSideVal;
             Zone_RearStaticCentral.Value = ((int.Parse(ParData[6, 11], System.Globalization.NumberStyles.AllowHexSpecifier) * DistRes));
             Zone_RearDynamicCentral.MaxValue = MaxAcq;
             Zone_FrontDynamicCentral.MaxValue = MaxAcq;
