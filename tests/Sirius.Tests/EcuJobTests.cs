@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CustomCtrls;
+using Sirius.BarCtrls;
+using Xunit;
+
+namespace Sirius.Tests
+{
+    /// <summary>Reading the ECU's configuration (page 0), uploading it (page 8) and losing the ECU.</summary>
+    public class EcuJobTests
+    {
+        [Fact]
+        public void ReadingTheEcuFillsThePagesAndLightsTheEepromLed()
+        {
+            using (var program = new ProgramHarness())
+            {
+                program.RunJob("ReloadEEClick");
+
+                Assert.True(program.Get<LedIndWithText>("led_EEpromFromECU").On, string.Join(" | ", program.Dialogs));
+                Assert.Equal("Automatic Front 4 Sensors", program.Get<TextBox>("EcuMode").Text);
+                Assert.Equal("9.99", program.Get<TextBox>("SWVer").Text);
+                // 0x5F7 holds 0x0C: the rear side hazard zone is 30 cm.
+                Assert.Equal(30, program.Get<UpDownNumericCtrlWithLabel>("Zone_Rear_Hazard_S4").Value);
+            }
+        }
+
+        [Fact]
+        public void AnEepromLayoutOlderThanTheFirmwareIsNotRead()
+        {
+            using (var program = new ProgramHarness(Eeprom(0x4B0, 0x08)))
+            {
+                program.RunJob("ReloadEEClick");
+
+                Assert.Contains(program.Dialogs, d => d.Contains("EEprom is not compatible"));
+                Assert.False(program.Get<LedIndWithText>("led_EEpromFromECU").On);
+            }
+        }
+
+        [Fact]
+        public void AnEepromWithAChecksumFaultIsReportedAndNotUsed()
+        {
+            using (var program = new ProgramHarness(Eeprom(0x5FF, 0x01)))
+            {
+                program.RunJob("ReloadEEClick");
+
+                Assert.Contains(program.Dialogs, d => d.Contains("configuration data not good"));
+                Assert.False(program.Get<LedIndWithText>("led_EEpromFromECU").On);
+                Assert.True(program.Get<bool>("EEpromReadNotGood"));
+            }
+        }
+
+        [Fact]
+        public void UploadingAChangedVolumeLeavesItInTheEcu()
+        {
+            using (var program = new ProgramHarness())
+            {
+                program.RunJob("ReloadEEClick");
+                var volume = program.Get<ComboBox>("ECU_Sound_vol_val");
+                Assert.Equal(1, volume.SelectedIndex);
+                volume.SelectedIndex = 2;
+                program.Call("ECU_Sound_vol_valSelectionChangeCommitted", volume, EventArgs.Empty);
+
+                program.RunJob("Btn_uploadClick");
+                Assert.False(program.Get<LedIndWithText>("led_EEpromFromECU").On);
+                volume.SelectedIndex = 0;
+                program.RunJob("ReloadEEClick");
+
+                Assert.True(program.Get<LedIndWithText>("led_EEpromFromECU").On, string.Join(" | ", program.Dialogs));
+                Assert.Equal(2, volume.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void LosingTheEcuReturnsToPageZeroWithItsMessage()
+        {
+            using (var program = new ProgramHarness())
+            {
+                program.RunJob("ReloadEEClick");
+                program.Call("Btn_NextClick", null, EventArgs.Empty);
+                program.StopEcu();
+
+                program.Pump(() => program.Dialogs.Any(d => d.Contains("ParkMaster disconnected")));
+                Assert.True(program.Get<TableLayoutPanel>("Main_Panel").Controls.Contains(program.Get<TableLayoutPanel>("tbl_0_Page")));
+                Assert.False(program.Get<LedIndWithText>("led_EEpromFromECU").On);
+            }
+        }
+
+        /// <summary>ECU stand-in options for the factory 4-sensor EEPROM with one byte changed.</summary>
+        static string Eeprom(int address, int value)
+        {
+            string path = Path.Combine(Path.GetTempPath(), $"sirius-ee-{address:X3}.hex");
+            var lines = File.ReadAllLines(Path.Combine(ProgramHarness.Repo, "stubs/server/www/updates/FactoryConfigurations/cfg_4_sensors.hex"));
+            int i = Array.FindIndex(lines, l => l.StartsWith($":10{address & ~0xF:X4}00"));
+            var data = Enumerable.Range(0, 20).Select(k => Convert.ToByte(lines[i].Substring(1 + 2 * k, 2), 16)).ToArray();
+            data[4 + (address & 0xF)] = (byte)value;
+            lines[i] = ":" + string.Concat(data.Select(b => b.ToString("X2"))) + ((-data.Sum(b => b)) & 0xFF).ToString("X2");
+            File.WriteAllLines(path, lines);
+            return "--eeprom " + path;
+        }
+    }
+}
