@@ -30,8 +30,9 @@ namespace Sirius
                 e.Cancel = true;
                 this.Activate();
                 MessageBox.Show("Failed restarting Sirius II!!\nPlease launch it manually.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                // Application.Exit raises FormClosing again. The flags reset below stop that
+                // Application.Exit raises FormClosing again. The flag cleared first stops that
                 // second pass from trying the restart again.
+                performRestart = false;
                 Application.Exit();
             }
             // Same handling for the downloaded setup: if it cannot be started, the user must
@@ -41,6 +42,7 @@ namespace Sirius
                 e.Cancel = true;
                 this.Activate();
                 MessageBox.Show("Failed starting Sirius II setup!!\nPlease launch it manually.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                AutoUpdaterDotNET.AutoUpdater.StartSetUp = false;
                 Application.Exit();
             }
             // Clearing these makes any later close pass a plain exit, with no new restart or setup
