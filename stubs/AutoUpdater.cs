@@ -3,6 +3,7 @@
 // component newer than the installed one next to the executable, records its version and path in
 // SiriusII_Local_Config.xml and offers a newer Software setup, which MainForm runs at close.
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -125,6 +126,12 @@ namespace AutoUpdaterDotNET
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 client.DownloadFile(url, file);
+                // The setup and the driver installer served here are scripts, which the program
+                // starts (Process.Start): on this host a script needs its execute bit.
+                if (file.EndsWith(".sh"))
+                {
+                    Process.Start("chmod", "+x \"" + file + "\"").WaitForExit();
+                }
                 return true;
             }
             catch
