@@ -129,12 +129,7 @@ namespace CustomMessageBoxPB
                 Progress = 0;
                 MaxValue = _maxValue;
                 newMessageBoxPB.Icon = WinIcon;
-                // Mono fires no tick of a timer while its own Tick handler runs, and the jobs open
-                // this box from ExecutionTimer's tick, which must go on to close it: there it is modeless.
-                if (Type.GetType("Mono.Runtime") != null)
-                    newMessageBoxPB.Show();
-                else
-                    newMessageBoxPB.ShowDialog();
+                newMessageBoxPB.ShowDialog();
                 newMessageBoxPB.StartPosition = FormStartPosition.CenterParent;
             }
             catch
