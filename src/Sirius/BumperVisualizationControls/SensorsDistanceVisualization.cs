@@ -27,6 +27,8 @@ namespace Sirius.BumperVisualizationControls
             upDownNumericCtrlWithLabel1.Value = BumperWidth;
             upDownNumericCtrlWithLabel1.CtrlValueChanged += UpDownNumericCtrlWithLabel1CtrlValueChanged;
             Controls.Add(upDownNumericCtrlWithLabel1);
+            // DrawSensorDistance draws in black: this chart shows no zones, so it gets a light background.
+            zedGraphControl1.GraphPane.Chart.Fill = new ZedGraph.Fill(System.Drawing.Color.White);
         }
 
         /// <summary>
