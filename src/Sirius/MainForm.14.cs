@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
+using Sirius.BarCtrls;
 
 namespace Sirius
 {
@@ -120,17 +121,13 @@ namespace Sirius
             Dynamic_Range_Page.Controls.Clear();
             Hazard_Range_Page.Controls.Clear();
 
-            // Each value is raised by one DistRes step and then lowered by the same step. In plain
-            // arithmetic the result is the starting value, so only the side effects of the two
-            // assignments matter, and both happen while user is false.
-            this.Zone_Rear_Hazard_S4.Value = this.Zone_Rear_Hazard_S4.Value + DistRes;
-            this.Zone_Rear_Hazard_S4.Value = this.Zone_Rear_Hazard_S4.Value - DistRes;
-            this.Zone_Front_Hazard_S4.Value = this.Zone_Front_Hazard_S4.Value + DistRes;
-            this.Zone_Front_Hazard_S4.Value = this.Zone_Front_Hazard_S4.Value - DistRes;
-            this.Zone_Rear_Hazard_S1.Value = this.Zone_Rear_Hazard_S1.Value + DistRes; //Cache variables have to be complete
-            this.Zone_Rear_Hazard_S1.Value = this.Zone_Rear_Hazard_S1.Value - DistRes; //with at least one "real" change from default
-            this.Zone_Front_Hazard_S1.Value = this.Zone_Front_Hazard_S1.Value + DistRes;
-            this.Zone_Front_Hazard_S1.Value = this.Zone_Front_Hazard_S1.Value - DistRes;
+            // Each value change handler runs once with the value the control holds, for its side
+            // effects; the value itself is left as it is (a step up and down would lose a step at
+            // the maximum).
+            this.Zone_Rear_Hazard_S4CtrlValueChanged(this.Zone_Rear_Hazard_S4, new UpDownNumericCtrlWithLabel.CtrlValueChangedEventArgs(this.Zone_Rear_Hazard_S4.Value));
+            this.Zone_Front_Hazard_S4CtrlValueChanged(this.Zone_Front_Hazard_S4, new UpDownNumericCtrlWithLabel.CtrlValueChangedEventArgs(this.Zone_Front_Hazard_S4.Value));
+            this.Zone_Rear_Hazard_S1CtrlValueChanged(this.Zone_Rear_Hazard_S1, new UpDownNumericCtrlWithLabel.CtrlValueChangedEventArgs(this.Zone_Rear_Hazard_S1.Value)); //Cache variables have to be complete
+            this.Zone_Front_Hazard_S1CtrlValueChanged(this.Zone_Front_Hazard_S1, new UpDownNumericCtrlWithLabel.CtrlValueChangedEventArgs(this.Zone_Front_Hazard_S1.Value)); //with at least one "real" change from default
 
             //Page 4 - Front Page
             this.Zone_RearDynamicCentral.MaxValue = MaxAcq;
