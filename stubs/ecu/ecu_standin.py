@@ -8,7 +8,7 @@
 # 32-byte block writes into its flash 0xC000-0xFBFF, end, run).
 #
 #   python3 stubs/ecu/ecu_standin.py --link /tmp/ttyECU --eeprom config.hex
-#           [--mode AF|MF|AR|MR] [--sensors 1-4] [--version 9.99] [--obstacle CM]
+#           [--mode AF|MF|AR|MR] [--sensors 1-4] [--version 9.99] [--obstacle CM] [--errors HEX]
 import argparse, math, os, select, signal, sys, termios, time, tty
 
 PROMPT = b">\r\n"
@@ -24,7 +24,7 @@ class Ecu:
         self.out = bytearray()
         # The tool finds the banner by this word and reads mode, sensor count and version from it.
         self.banner = "Cobra %s 0290-%02d REV: %s" % (a.mode, a.sensors, a.version)
-        self.sensors, self.obstacle = a.sensors, a.obstacle
+        self.sensors, self.obstacle, self.errors = a.sensors, a.obstacle, a.errors
         self.ee = bytearray(b"\xff" * 512)
         for rec in (r for r in open(a.eeprom).read().split() if r.startswith(":")):
             n, addr, kind = int(rec[1:3], 16), int(rec[3:7], 16), rec[7:9]
@@ -58,11 +58,11 @@ class Ecu:
             if max(tx, rx) >= self.sensors:
                 fields += "S9FF"  # slot of an absent sensor: an id the tool skips
                 continue
-            b = self.dist_byte(tx, rx)
+            b = 0 if (self.errors >> tx | self.errors >> rx) & 1 else self.dist_byte(tx, rx)  # a faulty sensor
             err |= (1 << tx) if tx == rx and b == 0 else 0
-            near = min(near, b)
+            near = min(near, b) if b > 1 else near
             fields += "S%s%02X" % (fid, b)
-        return fields + "%02X%02X\r" % (err, near)
+        return fields + "%02X%02X\r" % (err | self.errors & 0xF0, near)
 
     def echo_curve(self, tx, rx, delay, ns, npulses):
         bit = lambda m: m.bit_length() - 1 if m in (1, 2, 4, 8) else 9
@@ -188,6 +188,8 @@ def main():
     ap.add_argument("--sensors", type=int, default=4, choices=[1, 2, 3, 4])
     ap.add_argument("--version", default="9.99", help="software version shown in the banner")
     ap.add_argument("--obstacle", type=float, default=0, help="fixed obstacle distance in cm (default: moving 30-200 cm)")
+    ap.add_argument("--errors", type=lambda x: int(x, 16), default=0,
+                    help="error byte reported while streaming, hex: bits 0-3 faulty sensors 1-4, 0x20 voltage, 0x80 speaker")
     a = ap.parse_args()
 
     master, slave = os.openpty()
