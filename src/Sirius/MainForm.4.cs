@@ -785,7 +785,7 @@ namespace Sirius
 				Display_Main_Panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent ,0));
 				Display_Main_Panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent ,15));
 				if(!Display_Main_Panel.Controls.Contains(RearDisplayPanel))
-					Display_Main_Panel.Controls.Add(RearDisplayPanel,3,0);
+					Display_Main_Panel.Controls.Add(RearDisplayPanel,2,0);
 
 				Display_Main_Panel.Controls.Add(CarPanel,0,0);
 				tbl_PageNavigation.Controls.Add(txtPASErrorStatus,5,0);
