@@ -16,7 +16,12 @@ FLASH_BASE, FLASH_END = 0xC000, 0xFC00
 EE_BASE = 0x400
 # Field ids of the SYS ON frame (FillDataMeasured, src/Sirius/MainForm.12.cs) and the sensors
 # (0-based, tx then rx) they measure: 0-3 direct sensors 1-4, 5/6/8 the pairs S2S1, S3S2, S4S3.
-FIELDS = [("0", 0, 0), ("1", 1, 1), ("5", 1, 0), ("2", 2, 2), ("3", 3, 3), ("6", 2, 1), ("8", 3, 2)]
+# With fewer sensors the last one and its pair take sensor 4's ids, where AdjustMeasInd
+# (MainForm.5.cs) shows them ("Sensor 3 direct" on GF_M88, "Sensor 3->2 indirect" on GF_M84).
+FIELDS = {4: [("0", 0, 0), ("1", 1, 1), ("5", 1, 0), ("2", 2, 2), ("3", 3, 3), ("6", 2, 1), ("8", 3, 2)],
+          3: [("0", 0, 0), ("1", 1, 1), ("5", 1, 0), ("3", 2, 2), ("8", 2, 1)],
+          2: [("0", 0, 0), ("3", 1, 1), ("8", 1, 0)],
+          1: [("0", 0, 0)]}
 
 
 class Ecu:
@@ -54,14 +59,12 @@ class Ecu:
 
     def measurement_frame(self):
         fields, err, near = "", 0, 0xFF
-        for fid, tx, rx in FIELDS:
-            if max(tx, rx) >= self.sensors:
-                fields += "S9FF"  # slot of an absent sensor: an id the tool skips
-                continue
+        for fid, tx, rx in FIELDS[self.sensors]:
             b = 0 if (self.errors >> tx | self.errors >> rx) & 1 else self.dist_byte(tx, rx)  # a faulty sensor
             err |= (1 << tx) if tx == rx and b == 0 else 0
             near = min(near, b) if b > 1 else near
             fields += "S%s%02X" % (fid, b)
+        fields += "S9FF" * (7 - len(FIELDS[self.sensors]))  # slots of absent sensors: an id the tool skips
         return fields + "%02X%02X\r" % (err | self.errors & 0xF0, near)
 
     def echo_curve(self, tx, rx, delay, ns, npulses):
