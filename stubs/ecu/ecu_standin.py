@@ -8,7 +8,7 @@
 # 32-byte block writes into its flash 0xC000-0xFBFF, end, run).
 #
 #   python3 stubs/ecu/ecu_standin.py --link /tmp/ttyECU --eeprom config.hex
-#           [--mode AF|MF|AR|MR] [--sensors 1-4] [--version 9.99] [--obstacle CM]
+#           [--mode AF|MF|AR|MR] [--sensors 1-4] [--version 9.99] [--obstacle CM] [--errors HEX]
 import argparse, math, os, select, signal, sys, termios, time, tty
 
 PROMPT = b">\r\n"
@@ -16,7 +16,12 @@ FLASH_BASE, FLASH_END = 0xC000, 0xFC00
 EE_BASE = 0x400
 # Field ids of the SYS ON frame (FillDataMeasured, src/Sirius/MainForm.12.cs) and the sensors
 # (0-based, tx then rx) they measure: 0-3 direct sensors 1-4, 5/6/8 the pairs S2S1, S3S2, S4S3.
-FIELDS = [("0", 0, 0), ("1", 1, 1), ("5", 1, 0), ("2", 2, 2), ("3", 3, 3), ("6", 2, 1), ("8", 3, 2)]
+# With fewer sensors the last one and its pair take sensor 4's ids, where AdjustMeasInd
+# (MainForm.5.cs) shows them ("Sensor 3 direct" on GF_M88, "Sensor 3->2 indirect" on GF_M84).
+FIELDS = {4: [("0", 0, 0), ("1", 1, 1), ("5", 1, 0), ("2", 2, 2), ("3", 3, 3), ("6", 2, 1), ("8", 3, 2)],
+          3: [("0", 0, 0), ("1", 1, 1), ("5", 1, 0), ("3", 2, 2), ("8", 2, 1)],
+          2: [("0", 0, 0), ("3", 1, 1), ("8", 1, 0)],
+          1: [("0", 0, 0)]}
 
 
 class Ecu:
@@ -24,7 +29,7 @@ class Ecu:
         self.out = bytearray()
         # The tool finds the banner by this word and reads mode, sensor count and version from it.
         self.banner = "Cobra %s 0290-%02d REV: %s" % (a.mode, a.sensors, a.version)
-        self.sensors, self.obstacle = a.sensors, a.obstacle
+        self.sensors, self.obstacle, self.errors = a.sensors, a.obstacle, a.errors
         self.ee = bytearray(b"\xff" * 512)
         for rec in (r for r in open(a.eeprom).read().split() if r.startswith(":")):
             n, addr, kind = int(rec[1:3], 16), int(rec[3:7], 16), rec[7:9]
@@ -54,15 +59,13 @@ class Ecu:
 
     def measurement_frame(self):
         fields, err, near = "", 0, 0xFF
-        for fid, tx, rx in FIELDS:
-            if max(tx, rx) >= self.sensors:
-                fields += "S9FF"  # slot of an absent sensor: an id the tool skips
-                continue
-            b = self.dist_byte(tx, rx)
+        for fid, tx, rx in FIELDS[self.sensors]:
+            b = 0 if (self.errors >> tx | self.errors >> rx) & 1 else self.dist_byte(tx, rx)  # a faulty sensor
             err |= (1 << tx) if tx == rx and b == 0 else 0
-            near = min(near, b)
+            near = min(near, b) if b > 1 else near
             fields += "S%s%02X" % (fid, b)
-        return fields + "%02X%02X\r" % (err, near)
+        fields += "S9FF" * (7 - len(FIELDS[self.sensors]))  # slots of absent sensors: an id the tool skips
+        return fields + "%02X%02X\r" % (err | self.errors & 0xF0, near)
 
     def echo_curve(self, tx, rx, delay, ns, npulses):
         bit = lambda m: m.bit_length() - 1 if m in (1, 2, 4, 8) else 9
@@ -188,6 +191,8 @@ def main():
     ap.add_argument("--sensors", type=int, default=4, choices=[1, 2, 3, 4])
     ap.add_argument("--version", default="9.99", help="software version shown in the banner")
     ap.add_argument("--obstacle", type=float, default=0, help="fixed obstacle distance in cm (default: moving 30-200 cm)")
+    ap.add_argument("--errors", type=lambda x: int(x, 16), default=0,
+                    help="error byte reported while streaming, hex: bits 0-3 faulty sensors 1-4, 0x20 voltage, 0x80 speaker")
     a = ap.parse_args()
 
     master, slave = os.openpty()
