@@ -15,32 +15,15 @@ namespace Sirius.Tests
     /// </summary>
     public class ConfigFileJobTests
     {
-        static readonly string Factory = Path.Combine(ProgramHarness.Repo, "stubs", "server", "www", "updates", "FactoryConfigurations");
-
         static ProgramHarness StartOnPage1()
         {
             string ecuEeprom = Path.Combine(Path.GetTempPath(), "jobtests-ecu.hex");
-            Patch(Path.Combine(Factory, "cfg_4_sensors.hex"), ecuEeprom, 0x4B0, 0x08);
+            ProgramHarness.Patch(Path.Combine(ProgramHarness.Factory, "cfg_4_sensors.hex"), ecuEeprom, 0x4B0, 0x08);
             var program = new ProgramHarness("--eeprom " + ecuEeprom);
             program.RunJob("ReloadEEClick");
             program.Call("Btn_NextClick", null, EventArgs.Empty);
             Assert.True(program.Get<TableLayoutPanel>("Main_Panel").Controls.Contains(program.Get<TableLayoutPanel>("tbl_1st_Page")));
             return program;
-        }
-
-        /// <summary>Copies an Intel HEX configuration file with one byte changed (line checksum kept right).</summary>
-        static void Patch(string from, string to, int address, byte value)
-        {
-            File.WriteAllLines(to, File.ReadAllLines(from).Select(line =>
-            {
-                byte[] rec = Enumerable.Range(0, line.Length / 2).Select(i => Convert.ToByte(line.Substring(1 + 2 * i, 2), 16)).ToArray();
-                int start = rec[1] << 8 | rec[2];
-                if (rec[3] != 0 || address < start || address >= start + rec[0])
-                    return line;
-                rec[4 + address - start] = value;
-                rec[rec.Length - 1] = (byte)-rec.Take(rec.Length - 1).Sum(b => b);
-                return ":" + BitConverter.ToString(rec).Replace("-", "");
-            }));
         }
 
         static void LoadFromPc(ProgramHarness program, string file)
@@ -74,7 +57,7 @@ namespace Sirius.Tests
             using (var program = StartOnPage1())
             {
                 string file = Path.Combine(ProgramHarness.ProgramDir, "FactoryConfigurations", "cfg_4_sensors.hex");
-                Patch(Path.Combine(Factory, "cfg_4_sensors.hex"), file, address, value);
+                ProgramHarness.Patch(Path.Combine(ProgramHarness.Factory, "cfg_4_sensors.hex"), file, address, value);
                 program.RunJob("LoadCFG4SClick");
                 Assert.Contains(program.Dialogs, d => d.Contains(message));
                 Assert.False(program.Get<CustomCtrls.LedIndWithText>("Ind_Page_1_fileLoaded").On);
@@ -86,7 +69,7 @@ namespace Sirius.Tests
         {
             using (var program = StartOnPage1())
             {
-                LoadFromPc(program, Path.Combine(Factory, "cfg_3_sensors.hex"));
+                LoadFromPc(program, Path.Combine(ProgramHarness.Factory, "cfg_3_sensors.hex"));
                 var loaded = program.Get<CustomCtrls.LedIndWithText>("Ind_Page_1_fileLoaded");
                 Assert.True(loaded.On, string.Join(" | ", program.Dialogs));
                 Assert.Equal("Custom configuration loaded from PC", loaded.TextOn);

@@ -82,21 +82,16 @@ namespace Sirius.Tests
                 program.StopEcu();
 
                 program.Pump(() => program.Dialogs.Any(d => d.Contains("ParkMaster disconnected")));
-                Assert.True(program.Get<TableLayoutPanel>("Main_Panel").Controls.Contains(program.Get<TableLayoutPanel>("tbl_0_Page")));
+                Assert.True(program.OnPageZero);
                 Assert.False(program.Get<LedIndWithText>("led_EEpromFromECU").On);
             }
         }
 
         /// <summary>ECU stand-in options for the factory 4-sensor EEPROM with one byte changed.</summary>
-        static string Eeprom(int address, int value)
+        static string Eeprom(int address, byte value)
         {
             string path = Path.Combine(Path.GetTempPath(), $"sirius-ee-{address:X3}.hex");
-            var lines = File.ReadAllLines(Path.Combine(ProgramHarness.Repo, "stubs/server/www/updates/FactoryConfigurations/cfg_4_sensors.hex"));
-            int i = Array.FindIndex(lines, l => l.StartsWith($":10{address & ~0xF:X4}00"));
-            var data = Enumerable.Range(0, 20).Select(k => Convert.ToByte(lines[i].Substring(1 + 2 * k, 2), 16)).ToArray();
-            data[4 + (address & 0xF)] = (byte)value;
-            lines[i] = ":" + string.Concat(data.Select(b => b.ToString("X2"))) + ((-data.Sum(b => b)) & 0xFF).ToString("X2");
-            File.WriteAllLines(path, lines);
+            ProgramHarness.Patch(Path.Combine(ProgramHarness.Factory, "cfg_4_sensors.hex"), path, address, value);
             return "--eeprom " + path;
         }
     }

@@ -13,7 +13,7 @@ namespace Sirius.Tests
             {
                 Assert.True(File.Exists(Path.Combine(ProgramHarness.ProgramDir, "Firmware", "firmware.s19")));
                 Assert.Contains(program.Dialogs, d => d.StartsWith("ReadMe"));
-                Assert.True(program.Get<TableLayoutPanel>("Main_Panel").Controls.Contains(program.Get<TableLayoutPanel>("tbl_0_Page")));
+                Assert.True(program.OnPageZero);
             }
         }
     }

@@ -25,6 +25,7 @@ namespace Sirius.Tests
     public sealed class ProgramHarness : IDisposable
     {
         public static readonly string Repo = RepoDir();
+        public static readonly string Factory = Path.Combine(Repo, "stubs", "server", "www", "updates", "FactoryConfigurations");
         public static readonly string ProgramDir = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
         static readonly string HostDir = Path.GetDirectoryName(Application.ExecutablePath);
         static readonly string[] Downloaded = { "SiriusII_Local_Config.xml", "ReadMe.rtf", "Firmware", "FactoryConfigurations", "DataLinkerDriver", "Setup", "LogData" };
@@ -54,7 +55,7 @@ namespace Sirius.Tests
             Link();
             StartEcu(ecuOptions);
             if (withServer)
-                server = Process.Start(new ProcessStartInfo("python3", "-m http.server --bind 127.0.0.1 8765 --directory " + Repo + "/stubs/server/www") { UseShellExecute = false, RedirectStandardError = true });
+                server = Serve(Repo + "/stubs/server/www", 8765);
             Thread.Sleep(500);
             dialogs.Tick += (s, e) => AnswerDialogs();
             dialogs.Start();
@@ -62,11 +63,7 @@ namespace Sirius.Tests
             try
             {
                 if (start)
-                {
-                    Form.Show();
-                    Pump(() => Get<System.Windows.Forms.Timer>("UpDateTimer").Enabled, 10000);
-                    Pump(() => !Get<System.Windows.Forms.Timer>("UpDateTimer").Enabled, 60000);
-                }
+                    Start();
             }
             catch
             {
@@ -75,10 +72,40 @@ namespace Sirius.Tests
             }
         }
 
+        /// <summary>Shows the form as Program does and runs start-up until the update check has ended.</summary>
+        public void Start()
+        {
+            Form.Show();
+            Pump(() => Get<System.Windows.Forms.Timer>("UpDateTimer").Enabled, 10000);
+            Pump(() => !Get<System.Windows.Forms.Timer>("UpDateTimer").Enabled, 60000);
+        }
+
+        /// <summary>Start-up has opened the serial port and shows page 0.</summary>
+        public bool OnPageZero => Get<TableLayoutPanel>("Main_Panel").Controls.Contains(Get<TableLayoutPanel>("tbl_0_Page"));
+
+        /// <summary>The update-server stand-in on a folder and port of the test's.</summary>
+        public static Process Serve(string www, int port) =>
+            Process.Start(new ProcessStartInfo("python3", $"-m http.server --bind 127.0.0.1 {port} --directory {www}") { UseShellExecute = false, RedirectStandardError = true });
+
+        /// <summary>Copies an Intel HEX configuration file with one byte changed (line checksum kept right).</summary>
+        public static void Patch(string from, string to, int address, byte value)
+        {
+            File.WriteAllLines(to, File.ReadAllLines(from).Select(line =>
+            {
+                byte[] rec = Enumerable.Range(0, line.Length / 2).Select(i => Convert.ToByte(line.Substring(1 + 2 * i, 2), 16)).ToArray();
+                int start = rec[1] << 8 | rec[2];
+                if (rec[3] != 0 || address < start || address >= start + rec[0])
+                    return line;
+                rec[4 + address - start] = value;
+                rec[rec.Length - 1] = (byte)-rec.Take(rec.Length - 1).Sum(b => b);
+                return ":" + BitConverter.ToString(rec).Replace("-", "");
+            }));
+        }
+
         public void StartEcu(string options = "")
         {
             string link = ConfigurationManager.AppSettings["DataLinker_Ports"];
-            ecu = Process.Start(new ProcessStartInfo("python3", $"{Repo}/stubs/ecu/ecu_standin.py --link {link} --eeprom {Repo}/stubs/server/www/updates/FactoryConfigurations/cfg_4_sensors.hex {options}") { UseShellExecute = false, RedirectStandardOutput = true });
+            ecu = Process.Start(new ProcessStartInfo("python3", $"{Repo}/stubs/ecu/ecu_standin.py --link {link} --eeprom {Factory}/cfg_4_sensors.hex {options}") { UseShellExecute = false, RedirectStandardOutput = true });
             ecu.StandardOutput.ReadLine();
         }
 

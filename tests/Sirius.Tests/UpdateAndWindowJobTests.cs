@@ -28,9 +28,7 @@ namespace Sirius.Tests
         {
             if (port != 0)
                 program.Set("Crypted_Server_Url", StringCrypterDecrypter.EncryptString("http://127.0.0.1:" + port + "/"));
-            program.Form.Show();
-            program.Pump(() => program.Get<Timer>("UpDateTimer").Enabled, 10000);
-            program.Pump(() => !program.Get<Timer>("UpDateTimer").Enabled, 60000);
+            program.Start();
         }
 
         static int FreePort()
@@ -50,12 +48,9 @@ namespace Sirius.Tests
         }
 
         /// <summary>
-        /// A copy of the server stand-in's folder, its versions changed by edit, served on its own port
+        /// A copy of the server stand-in's folder, its versions changed by edit, to serve on its own port
         /// (the committed folder keeps its versions).
         /// </summary>
-        static Process Serve(string www, int port) =>
-            Process.Start(new ProcessStartInfo("python3", $"-m http.server --bind 127.0.0.1 {port} --directory {www}") { UseShellExecute = false, RedirectStandardError = true });
-
         static string CopyServer(Func<string, string> editXml)
         {
             string www = Path.Combine(TempDir(), "www");
@@ -65,15 +60,12 @@ namespace Sirius.Tests
             return www;
         }
 
-        static bool OnPageZero(ProgramHarness program) =>
-            program.Get<TableLayoutPanel>("Main_Panel").Controls.Contains(program.Get<TableLayoutPanel>("tbl_0_Page"));
-
         static Process ServeNewerSoftware(string marker, out int port)
         {
             string www = CopyServer(xml => xml.Replace("<version>1.0.0.0</version>", "<version>2.0.0.0</version>"));
             File.AppendAllText(Path.Combine(www, "updates", "Setup", "setup.sh"), "touch " + marker + "\n");
             port = FreePort();
-            return Serve(www, port);
+            return ProgramHarness.Serve(www, port);
         }
 
         [Fact]
@@ -87,7 +79,7 @@ namespace Sirius.Tests
                 {
                     Start(program, port);
                     Assert.Contains(program.Dialogs, d => d.StartsWith("Update: A new version (2.0.0.0)"));
-                    Assert.True(OnPageZero(program));
+                    Assert.True(program.OnPageZero);
                     program.Form.Close();
                     program.Pump(() => File.Exists(marker), 5000);
                 }
@@ -152,7 +144,7 @@ namespace Sirius.Tests
                 Process.Start("sh", $"-c \"cp -r {kept}/* {Dir}/\"").WaitForExit();
                 Start(program, FreePort());
                 Assert.DoesNotContain(program.Dialogs, d => d.StartsWith("ReadMe"));
-                Assert.True(OnPageZero(program));
+                Assert.True(program.OnPageZero);
                 Assert.Equal(@"\Firmware\firmware.s19", program.Get<string>("FWPath"));
             }
         }
@@ -223,7 +215,7 @@ namespace Sirius.Tests
             string www = CopyServer(xml => xml.Replace("<version>1.0</version>\n    <Path>\\DataLinkerDriver", "<version>2.0</version>\n    <Path>\\DataLinkerDriver"));
             File.AppendAllText(Path.Combine(www, "updates", "DataLinkerDriver", "install_driver.sh"), "touch " + marker + "\n");
             int port = FreePort();
-            Process server = Serve(www, port);
+            Process server = ProgramHarness.Serve(www, port);
             try
             {
                 using (var program = new ProgramHarness(withServer: false, start: false))
