@@ -5,11 +5,13 @@
 # single-wire echo of every byte, banner and prompt, diagnostic mode, EER/EEW on a 512-byte EEPROM
 # (0x400-0x5FF, loaded from a configuration file in the tool's Intel HEX format), MTX echo curves
 # and SYS ON measurement frames of a modelled obstacle, PR reset and the boot loader (erase,
-# 32-byte block writes into its flash 0xC000-0xFBFF, end, run).
+# 32-byte block writes into its flash 0xC000-0xFBFF, end, run). After the run command the banner
+# gives the version written in the flashed firmware ("REV: 9.99", as the banner shows it); a flash
+# without one keeps --version.
 #
 #   python3 stubs/ecu/ecu_standin.py --link /tmp/ttyECU --eeprom config.hex
 #           [--mode AF|MF|AR|MR] [--sensors 1-4] [--version 9.99] [--obstacle CM] [--errors HEX]
-import argparse, math, os, select, signal, sys, termios, time, tty
+import argparse, math, os, re, select, signal, sys, termios, time, tty
 
 PROMPT = b">\r\n"
 FLASH_BASE, FLASH_END = 0xC000, 0xFC00
@@ -169,6 +171,9 @@ class Ecu:
             self.send(b"\xaa\x00")
         elif cmd == 0xCB and self.flash.count(0xFF) < len(self.flash):
             self.ee[0xA8:0xAA] = b"\xff\xff"  # the new firmware runs and clears the boot request
+            rev = re.search(rb"REV: ([0-9.]+)", self.flash)
+            if rev:
+                self.banner = self.banner[:self.banner.index("REV: ")] + rev.group(0).decode()
             self.mode = "NORMAL"
         elif cmd != 0xCB:
             self.send(b"\xaa\x02")

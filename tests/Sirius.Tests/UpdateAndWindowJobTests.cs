@@ -157,6 +157,10 @@ namespace Sirius.Tests
                 program.RunJob("ReloadEEClick", null, 180000);
                 Assert.Contains(program.Dialogs, d => d.StartsWith("Warning: ParkMaster software is not update!!!"));
                 Assert.Contains("Firmware: ParkMaster reflashing Firmware is successful!!", program.Dialogs);
+                // The ECU now runs the flashed firmware and reports its version.
+                program.RunJob("ReloadEEClick", null, 60000);
+                Assert.Single(program.Dialogs, d => d.StartsWith("Warning: ParkMaster software is not update!!!"));
+                Assert.Equal("9.99", program.Get<TextBox>("SWVer").Text);
             }
         }
 
