@@ -1,7 +1,10 @@
 // Stand-in for the finder of the USB "DataLinker" adapter and its driver (a device). The adapter's
 // serial ports are the ones the setting DataLinker_Ports names (';'-separated, e.g. the ECU
 // stand-in's pseudo-terminal), or else every serial port of the machine; only the ports present
-// count as found. DataLinker_DriverInstalled and DataLinker_DriverVersion report the driver.
+// count as found. The driver is the one the driver installer stand-in
+// (stubs/server/www/updates/DataLinkerDriver/install_driver.sh) recorded, with its version, in
+// DataLinkerDriver/installed beside the program; before any install DataLinker_DriverInstalled and
+// DataLinker_DriverVersion report it.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -33,17 +36,20 @@ namespace CanDeviceFinder
             worker.Start();
         }
 
+        static readonly string InstalledDriver = Path.Combine(Path.GetDirectoryName(typeof(DataLinkerFinder).Assembly.Location), "DataLinkerDriver", "installed");
+
         /// <summary>
-        /// Searches again at once; true when the driver is installed and an adapter port is present.
+        /// Searches again at once for the driver and the adapter ports; true when the driver is installed.
         /// </summary>
         public bool DeepSearch()
         {
-            DataLinkerDriverIsInstalled = ConfigurationManager.AppSettings["DataLinker_DriverInstalled"] == "true";
-            DrvVersion = new Version(ConfigurationManager.AppSettings["DataLinker_DriverVersion"] ?? "0.0");
+            bool recorded = File.Exists(InstalledDriver);
+            DataLinkerDriverIsInstalled = recorded || ConfigurationManager.AppSettings["DataLinker_DriverInstalled"] == "true";
+            DrvVersion = new Version(recorded ? File.ReadAllText(InstalledDriver).Trim() : ConfigurationManager.AppSettings["DataLinker_DriverVersion"] ?? "0.0");
             List<string> found = PresentPorts();
             DataLinkerFound.Clear();
             DataLinkerFound.AddRange(found);
-            return DataLinkerDriverIsInstalled && found.Count > 0;
+            return DataLinkerDriverIsInstalled;
         }
 
         /// <summary>

@@ -2,7 +2,8 @@
 # Starts the program here: builds it, starts the ECU stand-in on a pseudo-terminal at the port the
 # DataLinker_Ports setting of src/App.config names (/tmp/ttyECU) and the update-server stand-in on 127.0.0.1:8765
 # (the address Crypted_Server_Url holds), runs SiriusII.exe under Mono, and stops both stand-ins
-# when the program exits. Options are passed to the ECU stand-in (e.g. --version 9.50 --sensors 2).
+# when the program exits, or when the instance it restarted itself as ("SiriusII.exe True") has.
+# Options are passed to the ECU stand-in (e.g. --version 9.50 --sensors 2).
 set -e
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 bash "$ROOT/stubs/native/build.sh"
@@ -17,3 +18,4 @@ trap 'kill $ECU $SERVER 2>/dev/null' EXIT
 while [ ! -e "$LINK" ]; do sleep 0.2; done
 cd "$ROOT/src/bin/Debug/net48"
 MONO_IOMAP=all LD_PRELOAD="$ROOT/stubs/native/out/libptyfix.so" mono SiriusII.exe
+while pgrep -f "$PWD/SiriusII.exe True" > /dev/null; do sleep 1; done

@@ -266,7 +266,10 @@ namespace Sirius
 				CustomMessageBoxPB.MyCustomMessageBoxPB.CloseWin();
 				restartApplication.Enabled = false;
 				performRestart = true;
-				restartPath = Path.GetDirectoryName(this.GetType().Assembly.Location)+"\\"+"SiriusII.exe";
+				restartPath = Path.Combine(Path.GetDirectoryName(this.GetType().Assembly.Location), "SiriusII.exe");
+				Application.Exit();
+				// Mono: the quit that Exit posts ends only the loop of the restart box, shown modally from
+				// UpDateTimerTick; with every form closed, a second Exit ends the program's own loop.
 				Application.Exit();
 			}
 				

@@ -533,6 +533,7 @@ namespace Sirius
                                                                 MessageBoxIcon.Error,
                                                                 MessageBoxDefaultButton.Button1);
                                                 Application.Exit();
+                                                return;
                                             }
                                         }   // end if (InstallDataLinker())
                                         else
@@ -544,6 +545,7 @@ namespace Sirius
                                                             MessageBoxIcon.Error,
                                                             MessageBoxDefaultButton.Button1);
                                             Application.Exit();
+                                            return;
                                         }
                                     } // end try
                                     catch
@@ -555,11 +557,15 @@ namespace Sirius
                                                         MessageBoxIcon.Error,
                                                         MessageBoxDefaultButton.Button1);
                                         Application.Exit();
+                                        return;
                                     } // end catch
                                 }   // end if (DataLinkerFinder.DataLinkerIsRemoved();)
                             }
                             else
+                            {
                                 Application.Exit();
+                                return;
+                            }
                     }   // end if (!DataLinkerFinder.DataLinkerDriverIsInstalled)
                     else if ((DataLinkerFinder.DataLinkerFound.Count > 0)&&
                              (InstalledVersions.Drv < InstalledVersions.DrvDownloaded))
@@ -635,6 +641,7 @@ namespace Sirius
                                                         MessageBoxIcon.Error,
                                                         MessageBoxDefaultButton.Button1);
                                         Application.Exit();
+                                        return;
                                     }
                                 }
                                 catch
@@ -646,6 +653,7 @@ namespace Sirius
                                                     MessageBoxIcon.Error,
                                                     MessageBoxDefaultButton.Button1);
                                     Application.Exit();
+                                    return;
                                 } // end catch
                             }   // end if (DataLinkerFinder.DataLinkerIsRemoved())
                         }

@@ -7,7 +7,8 @@
 # and SYS ON measurement frames of a modelled obstacle, PR reset and the boot loader (erase,
 # 32-byte block writes into its flash 0xC000-0xFBFF, end, run). After the run command the banner
 # gives the version written in the flashed firmware ("REV: 9.99", as the banner shows it); a flash
-# without one keeps --version.
+# without one keeps --version. SIGUSR1 unplugs the adapter (the link goes, the line is dead) and
+# SIGUSR2 plugs it in again, while the ECU keeps running.
 #
 #   python3 stubs/ecu/ecu_standin.py --link /tmp/ttyECU --eeprom config.hex
 #           [--mode AF|MF|AR|MR] [--sensors 1-4] [--version 9.99] [--obstacle CM] [--errors HEX]
@@ -40,10 +41,11 @@ class Ecu:
         self.flash = bytearray(FLASH_END - FLASH_BASE)
         self.mode, self.line, self.frame = "NORMAL", bytearray(), None
         self.streaming, self.reset_pending, self.resume_at, self.next_frame = False, False, None, 0
-        self.t0 = time.monotonic()
+        self.t0, self.plugged = time.monotonic(), True
 
     def send(self, data):
-        self.out += data.encode() if isinstance(data, str) else data
+        if self.plugged:
+            self.out += data.encode() if isinstance(data, str) else data
 
     # --- modelled obstacle: sensors 40 cm apart across the bumper, obstacle in front of the centre
     def range_cm(self, s):
@@ -83,6 +85,8 @@ class Ecu:
 
     # --- input
     def receive(self, data):
+        if not self.plugged:
+            return
         self.send(data)  # the single-wire line: every byte comes back first
         for b in data:
             if self.mode == "RESET":
@@ -204,10 +208,17 @@ def main():
     tty.setraw(slave)  # shared by both ends; the slave stays open so the master never sees EIO
     os.set_blocking(master, False)
     ecu = Ecu(a)
-    if os.path.islink(a.link):
-        os.unlink(a.link)
-    os.symlink(os.ttyname(slave), a.link)
+
+    def plug(plugged):
+        ecu.plugged, ecu.out = plugged, bytearray()
+        if os.path.islink(a.link):
+            os.unlink(a.link)
+        if plugged:
+            os.symlink(os.ttyname(slave), a.link)
+    plug(True)
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
+    signal.signal(signal.SIGUSR1, lambda *_: plug(False))
+    signal.signal(signal.SIGUSR2, lambda *_: plug(True))
     try:
         print("ECU stand-in: %s -> %s, %s" % (a.link, os.ttyname(slave), ecu.banner), flush=True)
         while True:

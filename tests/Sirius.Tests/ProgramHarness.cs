@@ -115,6 +115,9 @@ namespace Sirius.Tests
             ecu.WaitForExit(5000);
         }
 
+        /// <summary>Unplugs the USB adapter, or plugs it in again: the ECU stand-in's link goes or comes back.</summary>
+        public void PlugAdapter(bool plugged) => Process.Start("kill", (plugged ? "-USR2 " : "-USR1 ") + ecu.Id).WaitForExit();
+
         /// <summary>Runs the program's message loop until the condition holds.</summary>
         public void Pump(Func<bool> until, int timeoutMs = 30000)
         {

@@ -1,10 +1,12 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Pas290_DiagComunication;
 using Xunit;
@@ -212,8 +214,79 @@ namespace Sirius.Tests
             }
         }
 
+        /// <summary>
+        /// Sets a setting of App.config for a test: in the configuration Mono has read, as each read of
+        /// AppSettings gives a read-only copy of it.
+        /// </summary>
+        static void SetSetting(string key, string value)
+        {
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(system);
+            config.AppSettings.Settings[key].Value = value;
+            Assert.Equal(value, ConfigurationManager.AppSettings[key]);
+        }
+
         [Fact]
-        public void ANewerDriverIsOfferedAndItsInstallerRunsOnceTheAdapterIsUnplugged()
+        public void AMissingDriverIsInstalledWithTheAdapterUnpluggedAndTheProgramRestarts()
+        {
+            string restarted = Path.Combine(Dir, "SiriusII.exe") + " True";
+            SetSetting("DataLinker_DriverInstalled", "false");
+            try
+            {
+                using (var program = new ProgramHarness(start: false))
+                {
+                    program.Answer = (form, text) =>
+                    {
+                        if (text.Contains("unplug USB DataLinker"))
+                            program.PlugAdapter(false);
+                        if (text.Contains("Plug USB DataLinker"))
+                            program.PlugAdapter(true);
+                        return null;
+                    };
+                    program.Start();
+                    Assert.StartsWith("Error: USB DataLinker driver not found!!", program.Dialogs.First());
+                    Assert.True(File.Exists(Path.Combine(Dir, "DataLinkerDriver", "installed")));
+                    Assert.DoesNotContain(program.Dialogs, d => d.Contains("Failed"));
+                    Assert.True(program.Form.IsDisposed);
+                    // The restarted program runs (pkill finds it) and is stopped here.
+                    Assert.Equal(0, Run("pkill", $"-f \"{restarted}\""));
+                }
+            }
+            finally
+            {
+                SetSetting("DataLinker_DriverInstalled", "true");
+            }
+        }
+
+        [Fact]
+        public void DecliningTheDriverInstallEndsTheProgram()
+        {
+            SetSetting("DataLinker_DriverInstalled", "false");
+            try
+            {
+                using (var program = new ProgramHarness(start: false))
+                {
+                    program.Answer = (form, text) => text.Contains("driver not found") ? "No" : null;
+                    program.Start();
+                    Assert.Single(program.Dialogs);
+                    Assert.True(program.Form.IsDisposed);
+                }
+            }
+            finally
+            {
+                SetSetting("DataLinker_DriverInstalled", "true");
+            }
+        }
+
+        static int Run(string command, string arguments)
+        {
+            Process process = Process.Start(command, arguments);
+            process.WaitForExit();
+            return process.ExitCode;
+        }
+
+        [Fact]
+        public void ANewerDriverIsOfferedItsInstallerRunsAndAnAdapterNotPluggedInAgainFailsTheUpdate()
         {
             string marker = Path.Combine(TempDir(), "driver-ran");
             string www = CopyServer(xml => xml.Replace("<version>1.0</version>\n    <Path>\\DataLinkerDriver", "<version>2.0</version>\n    <Path>\\DataLinkerDriver"));
@@ -227,12 +300,15 @@ namespace Sirius.Tests
                     program.Answer = (form, text) =>
                     {
                         if (text.Contains("unplug USB DataLinker"))
-                            program.StopEcu();
+                            program.PlugAdapter(false);
                         return null;
                     };
                     Start(program, port);
                     Assert.Contains(program.Dialogs, d => d.StartsWith("Warning: A new USB DataLinker driver is available!!"));
                     Assert.True(File.Exists(marker));
+                    // The adapter is not plugged in again within its 30 s: the update fails and the program ends.
+                    Assert.Equal("Error: Failed updating USB DataLinker driver!!", program.Dialogs.Last());
+                    Assert.True(program.Form.IsDisposed);
                 }
             }
             finally
