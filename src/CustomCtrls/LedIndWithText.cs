@@ -181,8 +181,10 @@ namespace CustomCtrls
             get { return _Blink; }
             set 
             { 
+                bool wasBlinking = tick.Enabled;
                 _Blink = value;
                 tick.Enabled = _Blink;
+                if (!wasBlinking) CurrentTextColor = On ? TextColorOn : TextColorOff;
                 // Reassigning the current state's colour to CurrentTextColor restores the
                 // remembered colour, so turning blinking off never leaves the text stuck on
                 // yellow.
