@@ -46,6 +46,20 @@ namespace CustomMessageBox
         [DllImport("Shell32.dll")]
         public static extern int ExtractIconEx(string libName, int iconIndex, nint[] largeIcon, nint[] smallIcon, int nIcons);
 
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(nint hIcon);
+
+        private static void DestroyIcons(nint[] handles)
+        {
+            foreach (nint h in handles)
+            {
+                if (h != 0)
+                {
+                    DestroyIcon(h);
+                }
+            }
+        }
+
         public enum CYButtons
         {
             AbortRetryIgnore,
@@ -132,6 +146,10 @@ namespace CustomMessageBox
             largeIcon = new nint[250];
             smallIcon = new nint[250];
             ExtractIconEx("shell32.dll", 0, largeIcon, smallIcon, 250);
+            // The extracted handles are released when this form is disposed.
+            nint[] extractedLarge = largeIcon;
+            nint[] extractedSmall = smallIcon;
+            newMessageBox.Disposed += (s, e) => { DestroyIcons(extractedLarge); DestroyIcons(extractedSmall); };
 
             MsgIcon.Dock = System.Windows.Forms.DockStyle.Fill;
             MsgIcon.Location = new System.Drawing.Point(3, 27);
@@ -435,9 +453,9 @@ namespace CustomMessageBox
         {
             try
             {
+                BuildMessageBox(Title);
                 smallIcon = Small;
                 largeIcon = Large;
-                BuildMessageBox(Title);
                 MsgText.Text = Message;
                 ButtonStatements(MButtons);
                 IconStatements(MIcon);

@@ -1,7 +1,7 @@
 /* Stand-in for the Windows API functions the program P/Invokes: user32.dll (SendMessage,
-   MessageBeep) and shell32.dll (ExtractIconEx). Mono maps those DLL names to this library with the
-   <dllmap> entries of src/App.config. Under Mono an HICON is a GDI+ bitmap, so ExtractIconEx hands
-   out blank bitmaps made by libgdiplus, which Icon.FromHandle accepts. */
+   MessageBeep, DestroyIcon) and shell32.dll (ExtractIconEx). Mono maps those DLL names to this
+   library with the <dllmap> entries of src/App.config. Under Mono an HICON is a GDI+ bitmap, so
+   ExtractIconEx hands out blank bitmaps made by libgdiplus, which Icon.FromHandle accepts. */
 #include <dlfcn.h>
 #include <stddef.h>
 
@@ -12,6 +12,7 @@
 typedef int (*CreateBitmapFromScan0)(int width, int height, int stride, int format,
 				     unsigned char *scan0, void **bitmap);
 typedef int (*Startup)(unsigned long *token, const void *input, void *output);
+typedef int (*DisposeImage)(void *image);
 
 /* Does nothing; WM_SETREDRAW and friends report 0, the success value. */
 long SendMessage(void *hwnd, int msg, int wparam, int lparam)
@@ -27,6 +28,7 @@ int MessageBeep(unsigned int type)
 
 static CreateBitmapFromScan0 create;
 static Startup startup;
+static DisposeImage dispose;
 
 static void *blank_icon(int size)
 {
@@ -56,6 +58,7 @@ unsigned int ExtractIconEx(const void *file, int index, void **large, void **sma
 			return 0;
 		if (!(create = (CreateBitmapFromScan0)dlsym(gdiplus, "GdipCreateBitmapFromScan0")))
 			return 0;
+		dispose = (DisposeImage)dlsym(gdiplus, "GdipDisposeImage");
 	}
 	for (i = 0; i < nIcons; i++) {
 		if (large && !(large[i] = blank_icon(32)))
@@ -74,4 +77,10 @@ unsigned int ExtractIconExA(const void *file, int index, void **large, void **sm
 unsigned int ExtractIconExW(const void *file, int index, void **large, void **small, unsigned int nIcons)
 {
 	return ExtractIconEx(file, index, large, small, nIcons);
+}
+
+/* Frees an icon that ExtractIconEx handed out; nonzero on success. */
+int DestroyIcon(void *icon)
+{
+	return dispose && dispose(icon) == 0;
 }
