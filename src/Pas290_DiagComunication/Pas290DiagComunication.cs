@@ -611,13 +611,13 @@ namespace Pas290_DiagComunication
             if (dataread.Length != 0)
             {
                 // ReadEE can return fewer than 14 filled entries when the unit sends fewer lines;
-                // a null entry then throws, and this method has no catch of its own.
+                // a null entry then fails the read like any other malformed line.
                 foreach (string data in dataread)
                 {
                     // Each EE line is expected to be exactly 11 characters with 'x' at 1 and 8 and
                     // '=' at 6; the value is the two hex digits at index 9. Any other line fails
                     // the whole read.
-                    if ((data.Length == 11) && (data[1] == 'x') && (data[6] == '=') && (data[8]=='x'))
+                    if ((data != null) && (data.Length == 11) && (data[1] == 'x') && (data[6] == '=') && (data[8]=='x'))
                     {
                         shapetable[bytecounter] = byte.Parse(data.Substring(9, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
                         bytecounter++;
@@ -724,7 +724,7 @@ namespace Pas290_DiagComunication
                                 byte[] data2read4cks = new byte[84];
                                 for (int i = 0; i < 84; i++)
                                 {
-                                    if ((dataread[i].Length == 11) && (dataread[i][1] == 'x') && (dataread[i][6] == '=') && (dataread[i][8] == 'x'))
+                                    if ((dataread[i] != null) && (dataread[i].Length == 11) && (dataread[i][1] == 'x') && (dataread[i][6] == '=') && (dataread[i][8] == 'x'))
                                     {
                                         data2read4cks[i]=byte.Parse(dataread[i].Substring(9, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
                                     }
@@ -1799,7 +1799,8 @@ namespace Pas290_DiagComunication
             // arrived by the single read below.
             Thread.Sleep(2000); //give some time to the Parkmaster to erase the flash and reply
 
-            ComunicationPort.Read(BootRsp, 0, 8); //verify if the command was recognized
+            try { ComunicationPort.Read(BootRsp, 0, 8); } //verify if the command was recognized
+            catch (TimeoutException) { }
             Thread.Sleep(5);
 
             if ((BootRsp[4] == 0xAA) && (BootRsp[5] == 0x00) )
@@ -1844,7 +1845,8 @@ namespace Pas290_DiagComunication
                     // The reply is read at offset 38 of BootRsp because the 38 bytes just written
                     // are expected to come back first; a read that returns fewer bytes leaves
                     // BootRsp[39] at 0xFF, so the block counts as failed.
-                    ComunicationPort.Read(BootRsp, 0, 40); //perform two reads in case the parkmaster reply is slow
+                    try { ComunicationPort.Read(BootRsp, 0, 40); } //perform two reads in case the parkmaster reply is slow
+                    catch (TimeoutException) { }
                     Thread.Sleep(5); //give time for the hardware to bring a reply from the ECU
 
                     if ((BootRsp[38] == 0xAA) && (BootRsp[39] == 0x00))
@@ -1869,7 +1871,8 @@ namespace Pas290_DiagComunication
                     ComunicationPort.DiscardInBuffer();
                     ComunicationPort.Write(BootCmd, 0, 4);
                     Thread.Sleep(100);
-                    ComunicationPort.Read(BootRsp, 0, 8);
+                    try { ComunicationPort.Read(BootRsp, 0, 8); }
+                    catch (TimeoutException) { }
                     Thread.Sleep(5);
 
                     if ((BootRsp[4] == 0xAA) && (BootRsp[5] == 0x00))
@@ -1900,8 +1903,8 @@ namespace Pas290_DiagComunication
         {
             int waitcnt=0;
             string RespData=string.Empty;
-            // Only idle polls count towards the timeout, so 500 ms gives 100 polls of 5 ms; a
-            // steady stream without the prompt keeps the loop running indefinitely.
+            // Every poll counts towards the timeout, so 500 ms gives 100 polls of 5 ms; a
+            // steady stream without the prompt also ends after that many polls.
             while (waitcnt < (TimeOutms/5))
             {
                 if (ComunicationPort.BytesToRead > 0)
@@ -1917,6 +1920,8 @@ namespace Pas290_DiagComunication
                     {
                         return true;
                     }
+                    waitcnt++;
+                    Thread.Sleep(5);
                 }
                 else
                 {
