@@ -3176,9 +3176,8 @@ namespace Sirius.BumperVisualizationControls
                                 // The pair blind depth is the half-width of a circle of diameter
                                 // InDir at the midpoint between the heads. Example: InDir 50 and
                                 // half distance 20 give sqrt(625 - 400) = 15. With half distance
-                                // at or above InDir the value is 0. Between InDir/2 and InDir the
-                                // square root gets a negative argument and returns NaN.
-                                if (SemiSensorDistance < Front_BlindZone_S4S3_InDir)
+                                // at or above InDir/2 the value is 0.
+                                if (SemiSensorDistance < Front_BlindZone_S4S3_InDir / 2)
                                 {
                                     zoneReturn[2] = Math.Sqrt(Math.Pow((double)(Front_BlindZone_S4S3_InDir/2), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
@@ -3192,7 +3191,7 @@ namespace Sirius.BumperVisualizationControls
                                 zoneReturn[0] = Rear_BlindZone_S1_Dir;
                                 zoneReturn[1] = Rear_BlindZone_S4_Dir;
 
-                                if (SemiSensorDistance < Rear_BlindZone_S4S3_InDir)
+                                if (SemiSensorDistance < Rear_BlindZone_S4S3_InDir / 2)
                                 {
                                     zoneReturn[2] = Math.Sqrt(Math.Pow((double)(Rear_BlindZone_S4S3_InDir/2), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
@@ -3215,7 +3214,7 @@ namespace Sirius.BumperVisualizationControls
                                 zoneReturn[1] = Front_BlindZone_S2_Dir;
                                 zoneReturn[2] = Front_BlindZone_S4_Dir;
 
-                                if (SemiSensorDistance < Front_BlindZone_S2S1_InDir)
+                                if (SemiSensorDistance < Front_BlindZone_S2S1_InDir / 2)
                                 {
                                     zoneReturn[3] = Math.Sqrt(Math.Pow(((double)(Front_BlindZone_S2S1_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
@@ -3225,7 +3224,7 @@ namespace Sirius.BumperVisualizationControls
                                 }
 
 
-                                if (SemiSensorDistance < Front_BlindZone_S4S3_InDir)
+                                if (SemiSensorDistance < Front_BlindZone_S4S3_InDir / 2)
                                 {
                                     zoneReturn[4] = Math.Sqrt(Math.Pow(((double)(Front_BlindZone_S4S3_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
@@ -3240,7 +3239,7 @@ namespace Sirius.BumperVisualizationControls
                                 zoneReturn[1] = Rear_BlindZone_S2_Dir;
                                 zoneReturn[2] = Rear_BlindZone_S4_Dir;
 
-                                if (SemiSensorDistance < Rear_BlindZone_S2S1_InDir)
+                                if (SemiSensorDistance < Rear_BlindZone_S2S1_InDir / 2)
                                 {
                                     zoneReturn[3] = Math.Sqrt(Math.Pow(((double)(Rear_BlindZone_S2S1_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
@@ -3249,7 +3248,7 @@ namespace Sirius.BumperVisualizationControls
                                     zoneReturn[3] =0;
                                 }
 
-                                if (SemiSensorDistance < Rear_BlindZone_S4S3_InDir)
+                                if (SemiSensorDistance < Rear_BlindZone_S4S3_InDir / 2)
                                 {
                                     zoneReturn[4] = Math.Sqrt(Math.Pow(((double)(Rear_BlindZone_S4S3_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
@@ -3278,7 +3277,7 @@ namespace Sirius.BumperVisualizationControls
                                 zoneReturn[2] = Front_BlindZone_S3_Dir;
                                 zoneReturn[3] = Front_BlindZone_S4_Dir;
 
-                                if (SemiSensorDistance < Front_BlindZone_S2S1_InDir)
+                                if (SemiSensorDistance < Front_BlindZone_S2S1_InDir / 2)
                                 {
                                     zoneReturn[4] = Math.Sqrt(Math.Pow(((double)(Front_BlindZone_S2S1_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
@@ -3287,7 +3286,7 @@ namespace Sirius.BumperVisualizationControls
                                     zoneReturn[4] = 0;
                                 }
 
-                                if (SemiSensorDistance2 < Front_BlindZone_S3S2_InDir)
+                                if (SemiSensorDistance2 < Front_BlindZone_S3S2_InDir / 2)
                                 {
                                     zoneReturn[5] = Math.Sqrt(Math.Pow(((double)(Front_BlindZone_S3S2_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance2), 2));
                                 }
@@ -3296,7 +3295,7 @@ namespace Sirius.BumperVisualizationControls
                                     zoneReturn[5] = 0;
                                 }
 
-                                if (SemiSensorDistance < Front_BlindZone_S4S3_InDir)
+                                if (SemiSensorDistance < Front_BlindZone_S4S3_InDir / 2)
                                 {
                                     zoneReturn[6] = Math.Sqrt(Math.Pow(((double)(Front_BlindZone_S4S3_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
@@ -3312,7 +3311,7 @@ namespace Sirius.BumperVisualizationControls
                                 zoneReturn[2] = Rear_BlindZone_S3_Dir;
                                 zoneReturn[3] = Rear_BlindZone_S4_Dir;
 
-                                if (SemiSensorDistance < Rear_BlindZone_S2S1_InDir)
+                                if (SemiSensorDistance < Rear_BlindZone_S2S1_InDir / 2)
                                 {
                                     zoneReturn[4] = Math.Sqrt(Math.Pow(((double)(Rear_BlindZone_S2S1_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
@@ -3321,7 +3320,7 @@ namespace Sirius.BumperVisualizationControls
                                     zoneReturn[4] = 0;
                                 }
 
-                                if (SemiSensorDistance2 < Rear_BlindZone_S3S2_InDir)
+                                if (SemiSensorDistance2 < Rear_BlindZone_S3S2_InDir / 2)
                                 {
                                     zoneReturn[5] = Math.Sqrt(Math.Pow(((double)(Rear_BlindZone_S3S2_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance2), 2));
                                 }
@@ -3330,7 +3329,7 @@ namespace Sirius.BumperVisualizationControls
                                     zoneReturn[5] = 0;
                                 }
 
-                                if (SemiSensorDistance < Rear_BlindZone_S4S3_InDir)
+                                if (SemiSensorDistance < Rear_BlindZone_S4S3_InDir / 2)
                                 {
                                     zoneReturn[6] = Math.Sqrt(Math.Pow(((double)(Rear_BlindZone_S4S3_InDir / 2)), 2) - Math.Pow((double)(SemiSensorDistance), 2));
                                 }
