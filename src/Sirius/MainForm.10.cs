@@ -505,7 +505,7 @@ namespace Sirius
             if (LedCtrl_Front.On)
             {
                 complChKsum[0] = int.Parse(EEcurrentData[16, 14], NumberStyles.AllowHexSpecifier);
-                complChKsum[1] = int.Parse(EEcurrentData[NumCol, 13], NumberStyles.AllowHexSpecifier);
+                complChKsum[1] = int.Parse(EEcurrentData[17, 13], NumberStyles.AllowHexSpecifier);
                 complChKsum[2] = int.Parse(EEcurrentData[18, 12], NumberStyles.AllowHexSpecifier);
                 complChKsum[3] = int.Parse(EEcurrentData[19, 11], NumberStyles.AllowHexSpecifier);
                 slowChKsum[0] = int.Parse(EEcurrentData[24, 6], NumberStyles.AllowHexSpecifier);
