@@ -30,7 +30,7 @@ namespace Sirius {
                 val = 0;
 
                 // The PAS error status is added at the end of a message
-                CheckPASErrors(measures[7]);
+                CheckPASErrors(measures[measures.Length - 1]);
 
                 for (int index = 0; index < measures.Length; index++) {
                     string s = measures[index];
