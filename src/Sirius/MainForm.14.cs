@@ -178,6 +178,7 @@ namespace Sirius
                         if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Dynamic_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Dynamic_Range_Page);
                         if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Static_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Static_Range_Page);
                         if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Hazard_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Hazard_Range_Page);
+                        if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Blind_Dir_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Blind_Dir_Range_Page);
                         // Tab for rear bumper has both the option for bumper and blind (number of sensors is 4)
                         this.Zone_Rear_Blind_S2S1.Offset = (0 - this.DelayVsSensorDistance[this.SystemSensorDistanceSideRear]);
                         this.Zone_Rear_Blind_S3S2.Offset = (0 - this.DelayVsSensorDistance[this.SystemSensorDistanceCentralRear]);
@@ -233,6 +234,7 @@ namespace Sirius
                         if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Static_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Static_Range_Page);
                         if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Hazard_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Hazard_Range_Page);
 
+                        if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Blind_Dir_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Blind_Dir_Range_Page);
                         this.Zone_Rear_Hazard_S4.LabelText = "S3";
                         this.Zone_Rear_HazardTB_S4.LabelText = "S3";
                         this.Zone_Rear_Blind_S4.LabelText = "S3";
@@ -318,6 +320,7 @@ namespace Sirius
                         if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Static_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Static_Range_Page);
                         if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Hazard_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Hazard_Range_Page);
 
+                        if (!this.RangesTabPagesCtrl.TabPages.Contains(this.Blind_Dir_Range_Page)) this.RangesTabPagesCtrl.TabPages.Add(this.Blind_Dir_Range_Page);
                         this.Zone_Rear_Hazard_S4.LabelText = "S2";
                         this.Zone_Rear_HazardTB_S4.LabelText = "S2";
                         this.Zone_Rear_Blind_S4.LabelText = "S2";
