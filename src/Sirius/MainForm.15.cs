@@ -524,10 +524,10 @@ namespace Sirius
             return true;
         }
         /// <summary>
-        /// ListChanges has a fixed layout of 39 flags, where true means that setting differs.
+        /// ListChanges has a fixed layout of 40 flags, where true means that setting differs.
         /// Indexes 0 to 3 are sensitivity, front/rear, sensor number and volume. Indexes 4 to 16
         /// are the front block. Indexes 17 and 18 are configuration mode and display output.
-        /// Indexes 19 to 38 are the rear block.
+        /// Indexes 19 to 39 are the rear block.
         /// </summary>
         private bool ConfigEqual(out bool[] ListChanges)
         {
@@ -582,7 +582,7 @@ namespace Sirius
             curr.Add(ECURealConfig.DisplayOutputEnabled != Config2Upload.DisplayOutputEnabled);
             if (!Config2Upload.Front)
             {
-                // The rear flags fill indexes 19 to 38, in this order.
+                // The rear flags fill indexes 19 to 39, in this order.
                 curr.Add(ECURealConfig.SensorDistCentralRear != Config2Upload.SensorDistCentralRear);
                 curr.Add(ECURealConfig.SensorDistSideRear != Config2Upload.SensorDistSideRear);
                 curr.Add(ECURealConfig.RearDynamicCentralZone != Config2Upload.RearDynamicCentralZone);
@@ -603,11 +603,13 @@ namespace Sirius
                 curr.Add(ECURealConfig.RearBlindS2S1Zone != Config2Upload.RearBlindS2S1Zone);
                 curr.Add(ECURealConfig.RearBlindS3S2Zone != Config2Upload.RearBlindS3S2Zone);
                 curr.Add(ECURealConfig.RearBlindS4S3Zone != Config2Upload.RearBlindS4S3Zone);
+                curr.Add(ECURealConfig.RearHazardTBS3Zone != Config2Upload.RearHazardTBS3Zone);
             }
             else
             {
-                // Twenty false entries pad the rear block in front mode, so the array is always 39
+                // Twenty-one false entries pad the rear block in front mode, so the array is always 40
                 // long.
+                curr.Add(false);
                 curr.Add(false);
                 curr.Add(false);
                 curr.Add(false);

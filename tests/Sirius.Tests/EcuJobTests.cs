@@ -73,6 +73,22 @@ namespace Sirius.Tests
         }
 
         [Fact]
+        public void AChangeOfTheRearTowBarZoneOfSensorThreeAloneIsOfferedForUpload()
+        {
+            using (var program = new ProgramHarness())
+            {
+                program.RunJob("ReloadEEClick");
+                var towBarZone = program.Get<UpDownNumericCtrlWithLabel>("Zone_Rear_HazardTB_S3");
+                towBarZone.Value -= 2.5;
+                for (int page = 1; page <= 7; page++)
+                    program.Call("Btn_NextClick", null, EventArgs.Empty);
+
+                Assert.True(program.Get<Button>("btn_upload").Visible);
+                Assert.True(program.Get<RichTextBox>("ConfigChangeIndicator").Visible);
+            }
+        }
+
+        [Fact]
         public void LosingTheEcuReturnsToPageZeroWithItsMessage()
         {
             using (var program = new ProgramHarness())
