@@ -310,7 +310,7 @@ namespace Sirius
                     // file name with the markers stripped, and the wrapped form is copied into the
                     // rebuilt document so the marker survives the save at the end. For example,
                     // "@list.xml@" gives XML_RemoteFileName "list.xml".
-                    if (LocalFileName[0] == '@' && LocalFileName[LocalFileName.Length - 1] == '@')
+                    if (LocalFileName.Length > 0 && LocalFileName[0] == '@' && LocalFileName[LocalFileName.Length - 1] == '@')
                     {
                         XML_RemoteFileName = LocalFileName.TrimStart(new char[] { '@' }).TrimEnd(new char[] { '@' });
                         if (XmlNodeDefault_list_FileUpdateInfo != null)
