@@ -408,6 +408,7 @@ namespace Sirius
                             Ind_Page_1_fileLoaded.On = false;
                             Ind_Page_1_fileLoaded.TextBlink = false;
 
+                            resetVisualizationCtrls();
                             FillParametersCtrls(EEDataFromECU);
                             DecodeEEVersion(EEDataFromECU);
                             FillSensorDistanceItems();
