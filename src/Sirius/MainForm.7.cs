@@ -608,7 +608,7 @@ namespace Sirius
                 case 2:
                     // Two sensors: half the width minus half the centre gap. For example, width
                     // 150 and centre 60 give 45. Values from 30 to 55 leave the width unchanged.
-                    DRCUCTVal = (sensorsDistanceVisualization1.BumperWidth / 2) - (sensorsDistanceVisualization1.Front_Distance_Center / 2);
+                    DRCUCTVal = (sensorsDistanceVisualization1.BumperWidth / 2) - (sensorsDistanceVisualization1.Rear_Distance_Center / 2);
                     if (DRCUCTVal > 0)
                     {
                         if (DRCUCTVal < 30 || DRCUCTVal > 55)
@@ -616,7 +616,7 @@ namespace Sirius
                             // Outside that band, the width is rebuilt as the centre gap plus 35 on
                             // each side. For example, centre 80 gives (40+35)*2 = 150, and 130 is
                             // the lower limit.
-                            DRCUCTVal = ((sensorsDistanceVisualization1.Front_Distance_Center/2) + 35) * 2;
+                            DRCUCTVal = ((sensorsDistanceVisualization1.Rear_Distance_Center/2) + 35) * 2;
                             if (DRCUCTVal < 130)
                             {
                                 sensorsDistanceVisualization1.upDownNumericCtrlWithLabel1.Value = 130;
@@ -631,7 +631,7 @@ namespace Sirius
                     {
                         // A width that is not more than the centre gap is rebuilt the same way.
                         // For example, centre 40 gives 110, so 130 is used.
-                        DRCUCTVal = ((sensorsDistanceVisualization1.Front_Distance_Center / 2) + 35) * 2;
+                        DRCUCTVal = ((sensorsDistanceVisualization1.Rear_Distance_Center / 2) + 35) * 2;
                         if (DRCUCTVal < 130)
                         {
                             sensorsDistanceVisualization1.upDownNumericCtrlWithLabel1.Value = 130;
@@ -705,12 +705,12 @@ namespace Sirius
                     }
                     break;
                 case 2:
-                    DRCUCTVal = (sensorsDistanceVisualization1.BumperWidth / 2) - (sensorsDistanceVisualization1.Front_Distance_Center / 2);
+                    DRCUCTVal = (sensorsDistanceVisualization1.BumperWidth / 2) - (sensorsDistanceVisualization1.Rear_Distance_Center / 2);
                     if (DRCUCTVal > 0)
                     {
                         if (DRCUCTVal < 30 || DRCUCTVal > 55)
                         {
-                            DRCUCTVal = ((sensorsDistanceVisualization1.Front_Distance_Center / 2) + 35) * 2;
+                            DRCUCTVal = ((sensorsDistanceVisualization1.Rear_Distance_Center / 2) + 35) * 2;
                             if (DRCUCTVal < 130)
                             {
                                 sensorsDistanceVisualization1.upDownNumericCtrlWithLabel1.Value = 130;
@@ -723,7 +723,7 @@ namespace Sirius
                     }
                     else
                     {
-                        DRCUCTVal = ((sensorsDistanceVisualization1.Front_Distance_Center / 2) + 35) * 2;
+                        DRCUCTVal = ((sensorsDistanceVisualization1.Rear_Distance_Center / 2) + 35) * 2;
                         // In this branch the value is raised to 130 only when it is below 125. A
                         // computed 126 is kept as 126.
                         if (DRCUCTVal < 125)

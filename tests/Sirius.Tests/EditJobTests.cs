@@ -128,6 +128,29 @@ namespace Sirius.Tests
         }
 
         [Fact]
+        public void ARearTwoSensorBumperFollowsTheRearCentreGapAndHasItsBlindZoneTab()
+        {
+            using (var program = new ProgramHarness())
+            {
+                program.Get<TextBox>("SWVer").Text = "9.99";
+                Next(program);
+                program.RunJob("LoadCFG2SClick");
+                Next(program);
+                Assert.True(program.Get<LedCtrlWithText>("LedCtrl_Rear").On);
+                Next(program);
+                var bumper = program.Get<SensorsDistanceVisualization>("sensorsDistanceVisualization1");
+                Assert.Equal(160, bumper.BumperWidth);
+                // Half the width less half a 30 cm rear centre gap is over 55, so the width
+                // becomes (15 + 35) * 2, raised to 130.
+                Choose(program, "Dist_Rear_Center_par", 0, "Dist_Rear_Center_parSelectionChangeCommitted");
+                Assert.Equal(130, bumper.BumperWidth);
+
+                Next(program);
+                Assert.Contains(program.Get<TabPage>("Blind_Dir_Range_Page"), program.Get<TabControl>("RangesTabPagesCtrl").TabPages.Cast<TabPage>());
+            }
+        }
+
+        [Fact]
         public void PageThreeDrawsTheSensorDistancesInAColourThatShows()
         {
             using (var program = FrontFromFactoryConfiguration())
