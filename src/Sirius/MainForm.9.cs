@@ -262,8 +262,8 @@ namespace Sirius
             try
             {
                 // EEData2Write is parsed one hex string per entry into a 512-slot buffer, so more
-                // than 512 entries throws IndexOutOfRange, which the empty catch swallows and
-                // leaves Status unchanged.
+                // than 512 entries throws IndexOutOfRange, which the catch records as
+                // WriteEEFailed.
                 int[] outdata = new int[512];//used to hold all the bytes to write
                 int[] outdata1 = new int[180];//used to hold 180 bytes to write in first write
                 int[] outdata2 = new int[256];//used to hold 256 bytes to write in second write
@@ -295,18 +295,20 @@ namespace Sirius
 
                 // The low block goes to address 0x400 and the high block to 0x500, so buffer index
                 // i maps to address 0x400 + i, for example index 0x1A0 to 0x5A0.
-                Status = DiagComunicationFunc.WriteEE(0x400, outdata1, true, true);
+                ErrorCode LowStatus = DiagComunicationFunc.WriteEE(0x400, outdata1, true, true);
 
                 // Progress is set to 0x100 between the two writes, so the second write reports
                 // from 256 onward instead of restarting at zero.
                 DiagComunicationFunc.progress = 0x100;//change effective value
 
-                // Status from the first write is overwritten here, so a failure in the low block
-                // shows only if the second write fails as well.
+                // A failure in the low block is kept even when the second write succeeds.
                 Status = DiagComunicationFunc.WriteEE(0x500, outdata2, true, false);
+                if (LowStatus != ErrorCode.Successful)
+                    Status = LowStatus;
             }
             catch
             {
+                Status = ErrorCode.WriteEEFailed;
             }
         }
         /// <summary>
@@ -420,6 +422,7 @@ namespace Sirius
         void AcqData()
         {
             bool Error = false;
+            ErrorCode FirstErrorStatus = ErrorCode.Successful;
             AcqProgress = 0;
 
             //Path to save the log, beside the executable
@@ -429,7 +432,7 @@ namespace Sirius
             string SubFolder = "Log_" + DateTime.Now.ToString("D_dd-MM-yyyy_T_hh_mm_ss");
             LogFilePath = String.Empty;
             // Each channel takes 10 echo captures with 800 ms between them; the break stops only
-            // this channel, and the later channels still run and overwrite Status.
+            // this channel, and the later channels still run; the first failing status is kept.
             for (int i = 0; i < 10; i++)
             {
                 S1_Direct_Acq.Add(DiagComunicationFunc.GetEcho(NSamples, 3, NPulsesDir,
@@ -438,6 +441,7 @@ namespace Sirius
                 Status = DiagComunicationFunc.Status;
                 if (Status != ErrorCode.Successful)
                 {
+                    if (!Error) FirstErrorStatus = Status;
                     Error = true;
                     break;
                 }
@@ -455,6 +459,7 @@ namespace Sirius
                 Status = DiagComunicationFunc.Status;
                 if (Status != ErrorCode.Successful)
                 {
+                    if (!Error) FirstErrorStatus = Status;
                     Error = true;
                     break;
                 }
@@ -472,6 +477,7 @@ namespace Sirius
                 Status = DiagComunicationFunc.Status;
                 if (Status != ErrorCode.Successful)
                 {
+                    if (!Error) FirstErrorStatus = Status;
                     Error = true;
                     break;
                 }
@@ -489,6 +495,7 @@ namespace Sirius
                 Status = DiagComunicationFunc.Status;
                 if (Status != ErrorCode.Successful)
                 {
+                    if (!Error) FirstErrorStatus = Status;
                     Error = true;
                     break;
                 }
@@ -507,6 +514,7 @@ namespace Sirius
                 Status = DiagComunicationFunc.Status;
                 if (Status != ErrorCode.Successful)
                 {
+                    if (!Error) FirstErrorStatus = Status;
                     Error = true;
                     break;
                 }
@@ -524,6 +532,7 @@ namespace Sirius
                 Status = DiagComunicationFunc.Status;
                 if (Status != ErrorCode.Successful)
                 {
+                    if (!Error) FirstErrorStatus = Status;
                     Error = true;
                     break;
                 }
@@ -540,6 +549,7 @@ namespace Sirius
                 Status = DiagComunicationFunc.Status;
                 if (Status != ErrorCode.Successful)
                 {
+                    if (!Error) FirstErrorStatus = Status;
                     Error = true;
                     break;
                 }
@@ -589,6 +599,7 @@ namespace Sirius
             }
             else
             {
+                Status = FirstErrorStatus;
                 foreach (var file in FilesFolderKO)
                 {
                     File.Delete(file);
