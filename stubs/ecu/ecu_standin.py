@@ -17,10 +17,11 @@ import argparse, math, os, re, select, signal, sys, termios, time, tty
 PROMPT = b">\r\n"
 FLASH_BASE, FLASH_END = 0xC000, 0xFC00
 EE_BASE = 0x400
-# Field ids of the SYS ON frame (FillDataMeasured, src/Sirius/MainForm.12.cs) and the sensors
-# (0-based, tx then rx) they measure: 0-3 direct sensors 1-4, 5/6/8 the pairs S2S1, S3S2, S4S3.
-# With fewer sensors the last one and its pair take sensor 4's ids, where AdjustMeasInd
-# (MainForm.5.cs) shows them ("Sensor 3 direct" on GF_M88, "Sensor 3->2 indirect" on GF_M84).
+# Field ids of the SYS ON frame (FillDataMeasured, src/Sirius/MainForm.MeasuredData.cs) and the
+# sensors (0-based, tx then rx) they measure: 0-3 direct sensors 1-4, 5/6/8 the pairs S2S1, S3S2,
+# S4S3. With fewer sensors the last one and its pair take sensor 4's ids, where AdjustMeasInd
+# (MainForm.DiagModeAndFirmware.cs) shows them ("Sensor 3 direct" on GF_M88, "Sensor 3->2
+# indirect" on GF_M84).
 FIELDS = {4: [("0", 0, 0), ("1", 1, 1), ("5", 1, 0), ("2", 2, 2), ("3", 3, 3), ("6", 2, 1), ("8", 3, 2)],
           3: [("0", 0, 0), ("1", 1, 1), ("5", 1, 0), ("3", 2, 2), ("8", 2, 1)],
           2: [("0", 0, 0), ("3", 1, 1), ("8", 1, 0)],
