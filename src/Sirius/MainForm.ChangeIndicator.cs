@@ -28,8 +28,8 @@ namespace Sirius
 
             if (!ConfigEqual(out SomethingChanged))
             {
-                tbl_Page_6_main_ctrls.Controls.Remove((Control)ConfigNoChangesLabel);
-                tbl_Page_6_main_ctrls.Controls.Add((Control)ConfigChangeIndicator, 0, 1);
+                tbl_Page_6_main_ctrls.Controls.Remove(ConfigNoChangesLabel);
+                tbl_Page_6_main_ctrls.Controls.Add(ConfigChangeIndicator, 0, 1);
 
                 ConfigNoChangesLabel.Visible = false;
                 ConfigNoChangesLabel.Dock = DockStyle.None;
@@ -284,8 +284,8 @@ namespace Sirius
 
                 return false;
             }
-            tbl_Page_6_main_ctrls.Controls.Remove((Control)ConfigChangeIndicator);
-            tbl_Page_6_main_ctrls.Controls.Add((Control)ConfigNoChangesLabel, 0, 1);
+            tbl_Page_6_main_ctrls.Controls.Remove(ConfigChangeIndicator);
+            tbl_Page_6_main_ctrls.Controls.Add(ConfigNoChangesLabel, 0, 1);
 
             ConfigNoChangesLabel.Dock = DockStyle.Fill;
             ConfigChangeIndicator.Dock = DockStyle.None;
@@ -311,16 +311,16 @@ namespace Sirius
             Config2Upload.SensorDistCentralFront = Dist_Front_Center_par.SelectedIndex;
             Config2Upload.SensorDistSideFront = Dist_Front_Side_par.SelectedIndex;
 
-            Config2Upload.FrontDynamicCentralZone = (double)Zone_FrontDynamicCentral.Value;
-            Config2Upload.FrontDynamicSideZone = (double)Zone_FrontDynamicSide.Value;
+            Config2Upload.FrontDynamicCentralZone = Zone_FrontDynamicCentral.Value;
+            Config2Upload.FrontDynamicSideZone = Zone_FrontDynamicSide.Value;
 
-            Config2Upload.FrontStaticCentralZone = (double)Zone_FrontStaticCentral.Value;
-            Config2Upload.FrontStaticSideZone = (double)Zone_FrontStaticSide.Value;
+            Config2Upload.FrontStaticCentralZone = Zone_FrontStaticCentral.Value;
+            Config2Upload.FrontStaticSideZone = Zone_FrontStaticSide.Value;
 
-            Config2Upload.FrontHazardS1Zone = (double)Zone_Front_Hazard_S1.Value;
-            Config2Upload.FrontHazardS2Zone = (double)Zone_Front_Hazard_S2.Value;
-            Config2Upload.FrontHazardS3Zone = (double)Zone_Front_Hazard_S3.Value;
-            Config2Upload.FrontHazardS4Zone = (double)Zone_Front_Hazard_S4.Value;
+            Config2Upload.FrontHazardS1Zone = Zone_Front_Hazard_S1.Value;
+            Config2Upload.FrontHazardS2Zone = Zone_Front_Hazard_S2.Value;
+            Config2Upload.FrontHazardS3Zone = Zone_Front_Hazard_S3.Value;
+            Config2Upload.FrontHazardS4Zone = Zone_Front_Hazard_S4.Value;
 
             Config2Upload.ActivationByOdometerEnabled = ActivationByOdometer.On;
             Config2Upload.ActivationBy15 = led_Activation_by_15.On;
@@ -330,30 +330,30 @@ namespace Sirius
             Config2Upload.SensorDistCentralRear = Dist_Rear_Center_par.SelectedIndex;
             Config2Upload.SensorDistSideRear = Dist_Rear_Side_par.SelectedIndex;
 
-            Config2Upload.RearDynamicCentralZone = (double)Zone_RearDynamicCentral.Value;
-            Config2Upload.RearDynamicSideZone = (double)Zone_RearDynamicSide.Value;
+            Config2Upload.RearDynamicCentralZone = Zone_RearDynamicCentral.Value;
+            Config2Upload.RearDynamicSideZone = Zone_RearDynamicSide.Value;
 
-            Config2Upload.RearStaticCentralZone = (double)Zone_RearStaticCentral.Value;
-            Config2Upload.RearStaticSideZone = (double)Zone_RearStaticSide.Value;
+            Config2Upload.RearStaticCentralZone = Zone_RearStaticCentral.Value;
+            Config2Upload.RearStaticSideZone = Zone_RearStaticSide.Value;
 
-            Config2Upload.RearHazardS1Zone = (double)Zone_Rear_Hazard_S1.Value;
-            Config2Upload.RearHazardS2Zone = (double)Zone_Rear_Hazard_S2.Value;
-            Config2Upload.RearHazardS3Zone = (double)Zone_Rear_Hazard_S3.Value;
-            Config2Upload.RearHazardS4Zone = (double)Zone_Rear_Hazard_S4.Value;
+            Config2Upload.RearHazardS1Zone = Zone_Rear_Hazard_S1.Value;
+            Config2Upload.RearHazardS2Zone = Zone_Rear_Hazard_S2.Value;
+            Config2Upload.RearHazardS3Zone = Zone_Rear_Hazard_S3.Value;
+            Config2Upload.RearHazardS4Zone = Zone_Rear_Hazard_S4.Value;
 
-            Config2Upload.RearHazardTBS1Zone = (double)Zone_Rear_HazardTB_S1.Value;
-            Config2Upload.RearHazardTBS2Zone = (double)Zone_Rear_HazardTB_S2.Value;
-            Config2Upload.RearHazardTBS3Zone = (double)Zone_Rear_HazardTB_S3.Value;
-            Config2Upload.RearHazardTBS4Zone = (double)Zone_Rear_HazardTB_S4.Value;
+            Config2Upload.RearHazardTBS1Zone = Zone_Rear_HazardTB_S1.Value;
+            Config2Upload.RearHazardTBS2Zone = Zone_Rear_HazardTB_S2.Value;
+            Config2Upload.RearHazardTBS3Zone = Zone_Rear_HazardTB_S3.Value;
+            Config2Upload.RearHazardTBS4Zone = Zone_Rear_HazardTB_S4.Value;
 
-            Config2Upload.RearBlindS1Zone = (double)Zone_Rear_Blind_S1.Value;
-            Config2Upload.RearBlindS2Zone = (double)Zone_Rear_Blind_S2.Value;
-            Config2Upload.RearBlindS3Zone = (double)Zone_Rear_Blind_S3.Value;
-            Config2Upload.RearBlindS4Zone = (double)Zone_Rear_Blind_S4.Value;
+            Config2Upload.RearBlindS1Zone = Zone_Rear_Blind_S1.Value;
+            Config2Upload.RearBlindS2Zone = Zone_Rear_Blind_S2.Value;
+            Config2Upload.RearBlindS3Zone = Zone_Rear_Blind_S3.Value;
+            Config2Upload.RearBlindS4Zone = Zone_Rear_Blind_S4.Value;
 
-            Config2Upload.RearBlindS2S1Zone = (double)Zone_Rear_Blind_S2S1.Value;
-            Config2Upload.RearBlindS3S2Zone = (double)Zone_Rear_Blind_S3S2.Value;
-            Config2Upload.RearBlindS4S3Zone = (double)Zone_Rear_Blind_S4S3.Value;
+            Config2Upload.RearBlindS2S1Zone = Zone_Rear_Blind_S2S1.Value;
+            Config2Upload.RearBlindS3S2Zone = Zone_Rear_Blind_S3S2.Value;
+            Config2Upload.RearBlindS4S3Zone = Zone_Rear_Blind_S4S3.Value;
 
             Config2Upload.ConfigurationMode = led_Mode.On;
         }

@@ -374,37 +374,37 @@ namespace Sirius
 
             // Zone values are stored as double, and the ConfigEqual methods compare them with
             // exact equality.
-            ECURealConfig.FrontDynamicCentralZone = (double)Zone_FrontDynamicCentral.Value;
-            ECURealConfig.FrontDynamicSideZone = (double)Zone_FrontDynamicSide.Value;
-            ECURealConfig.FrontStaticCentralZone = (double)Zone_FrontStaticCentral.Value;
-            ECURealConfig.FrontStaticSideZone = (double)Zone_FrontStaticSide.Value;
+            ECURealConfig.FrontDynamicCentralZone = Zone_FrontDynamicCentral.Value;
+            ECURealConfig.FrontDynamicSideZone = Zone_FrontDynamicSide.Value;
+            ECURealConfig.FrontStaticCentralZone = Zone_FrontStaticCentral.Value;
+            ECURealConfig.FrontStaticSideZone = Zone_FrontStaticSide.Value;
 
-            ECURealConfig.FrontHazardS1Zone = (double)Zone_Front_Hazard_S1.Value;
-            ECURealConfig.FrontHazardS2Zone = (double)Zone_Front_Hazard_S2.Value;
-            ECURealConfig.FrontHazardS3Zone = (double)Zone_Front_Hazard_S3.Value;
-            ECURealConfig.FrontHazardS4Zone = (double)Zone_Front_Hazard_S4.Value;
+            ECURealConfig.FrontHazardS1Zone = Zone_Front_Hazard_S1.Value;
+            ECURealConfig.FrontHazardS2Zone = Zone_Front_Hazard_S2.Value;
+            ECURealConfig.FrontHazardS3Zone = Zone_Front_Hazard_S3.Value;
+            ECURealConfig.FrontHazardS4Zone = Zone_Front_Hazard_S4.Value;
             
-            ECURealConfig.RearDynamicCentralZone = (double)Zone_RearDynamicCentral.Value;
-            ECURealConfig.RearDynamicSideZone = (double)Zone_RearDynamicSide.Value;
-            ECURealConfig.RearStaticCentralZone = (double)Zone_RearStaticCentral.Value;
-            ECURealConfig.RearStaticSideZone = (double)Zone_RearStaticSide.Value;
+            ECURealConfig.RearDynamicCentralZone = Zone_RearDynamicCentral.Value;
+            ECURealConfig.RearDynamicSideZone = Zone_RearDynamicSide.Value;
+            ECURealConfig.RearStaticCentralZone = Zone_RearStaticCentral.Value;
+            ECURealConfig.RearStaticSideZone = Zone_RearStaticSide.Value;
 
-            ECURealConfig.RearHazardS1Zone = (double)Zone_Rear_Hazard_S1.Value;
-            ECURealConfig.RearHazardS2Zone = (double)Zone_Rear_Hazard_S2.Value;
-            ECURealConfig.RearHazardS3Zone = (double)Zone_Rear_Hazard_S3.Value;
-            ECURealConfig.RearHazardS4Zone = (double)Zone_Rear_Hazard_S4.Value;
-            ECURealConfig.RearHazardTBS1Zone = (double)Zone_Rear_HazardTB_S1.Value;
-            ECURealConfig.RearHazardTBS2Zone = (double)Zone_Rear_HazardTB_S2.Value;
-            ECURealConfig.RearHazardTBS3Zone = (double)Zone_Rear_HazardTB_S3.Value;
-            ECURealConfig.RearHazardTBS4Zone = (double)Zone_Rear_HazardTB_S4.Value;
+            ECURealConfig.RearHazardS1Zone = Zone_Rear_Hazard_S1.Value;
+            ECURealConfig.RearHazardS2Zone = Zone_Rear_Hazard_S2.Value;
+            ECURealConfig.RearHazardS3Zone = Zone_Rear_Hazard_S3.Value;
+            ECURealConfig.RearHazardS4Zone = Zone_Rear_Hazard_S4.Value;
+            ECURealConfig.RearHazardTBS1Zone = Zone_Rear_HazardTB_S1.Value;
+            ECURealConfig.RearHazardTBS2Zone = Zone_Rear_HazardTB_S2.Value;
+            ECURealConfig.RearHazardTBS3Zone = Zone_Rear_HazardTB_S3.Value;
+            ECURealConfig.RearHazardTBS4Zone = Zone_Rear_HazardTB_S4.Value;
 
-            ECURealConfig.RearBlindS1Zone = (double)Zone_Rear_Blind_S1.Value;
-            ECURealConfig.RearBlindS2Zone = (double)Zone_Rear_Blind_S2.Value;
-            ECURealConfig.RearBlindS3Zone = (double)Zone_Rear_Blind_S3.Value;
-            ECURealConfig.RearBlindS4Zone = (double)Zone_Rear_Blind_S4.Value;
-            ECURealConfig.RearBlindS2S1Zone = (double)Zone_Rear_Blind_S2S1.Value;
-            ECURealConfig.RearBlindS3S2Zone = (double)Zone_Rear_Blind_S3S2.Value;
-            ECURealConfig.RearBlindS4S3Zone = (double)Zone_Rear_Blind_S4S3.Value;
+            ECURealConfig.RearBlindS1Zone = Zone_Rear_Blind_S1.Value;
+            ECURealConfig.RearBlindS2Zone = Zone_Rear_Blind_S2.Value;
+            ECURealConfig.RearBlindS3Zone = Zone_Rear_Blind_S3.Value;
+            ECURealConfig.RearBlindS4Zone = Zone_Rear_Blind_S4.Value;
+            ECURealConfig.RearBlindS2S1Zone = Zone_Rear_Blind_S2S1.Value;
+            ECURealConfig.RearBlindS3S2Zone = Zone_Rear_Blind_S3S2.Value;
+            ECURealConfig.RearBlindS4S3Zone = Zone_Rear_Blind_S4S3.Value;
 
             ECURealConfig.ActivationByOdometerEnabled = ActivationByOdometer.On;
             ECURealConfig.ActivationBy15 = led_Activation_by_15.On;
