@@ -12,7 +12,7 @@ using ZedGraph;
 namespace Sirius.Tests
 {
     /// <summary>
-    /// Job 5: edits on pages 2-6 after the factory 4-sensor configuration is loaded on page 1,
+    /// Edits on pages 2-6 after the factory 4-sensor configuration is loaded on page 1,
     /// as the user reaches them with Next, checked in the EEPROM image BuildEEConfig2write makes.
     /// </summary>
     public class EditJobTests
