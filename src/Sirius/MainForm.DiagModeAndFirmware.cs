@@ -495,7 +495,7 @@ namespace Sirius
 
         /// <summary>
         /// Runs on the Execution thread, and its result is read through Status once the thread has
-        /// stopped. Any exception is swallowed, so Status then keeps its previous value.
+        /// stopped. Any exception is recorded as WritingFailed.
         /// </summary>
         public void FlashProgramm()
         {
@@ -505,7 +505,7 @@ namespace Sirius
             }
             catch
             {
-
+                Status = ErrorCode.WritingFailed;
             }
         }
        

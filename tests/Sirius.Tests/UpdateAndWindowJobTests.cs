@@ -167,6 +167,26 @@ namespace Sirius.Tests
         }
 
         [Fact]
+        public void AFlashWhosePortFailsIsReportedAsFailed()
+        {
+            using (var program = new ProgramHarness("--version 9.50"))
+            {
+                // As a USB adapter pulled during the flash does: the port fails under the worker.
+                var pull = new System.Windows.Forms.Timer { Interval = 50 };
+                pull.Tick += (s, e) =>
+                {
+                    if (program.Get<int>("FunctionInExecution") != 1000) return;
+                    pull.Stop();
+                    program.Get<Pas290DiagComunication>("DiagComunicationFunc").ClosePort();
+                };
+                pull.Start();
+                program.RunJob("ReloadEEClick", null, 180000);
+                Assert.DoesNotContain("Firmware: ParkMaster reflashing Firmware is successful!!", program.Dialogs);
+                Assert.Contains(program.Dialogs, d => d.StartsWith("Error: Flashing data failed!!"));
+            }
+        }
+
+        [Fact]
         public void AnEcuLeftInItsBootLoaderIsOfferedTheFirmwareAndFlashed()
         {
             using (var program = new ProgramHarness())
