@@ -239,13 +239,6 @@ namespace Sirius {
                                     GF_M42_ind.BackColor = Color.Yellow;
                                 else
                                     GF_M42_ind.BackColor = SystemColors.Window;
-                                // For a fault code this branch also writes M21 text and colour, so
-                                // it overrides what an id 5 entry earlier in the same message set.
-                                GF_M21_ind.Text = "Fault";
-                                if (GF_M21_ind.BackColor == SystemColors.Window)
-                                    GF_M21_ind.BackColor = Color.LightGreen;
-                                else
-                                    GF_M21_ind.BackColor = SystemColors.Window;
                                 break;
                             case 1:
                                 GF_M42_ind.Text = "Noise";

@@ -72,6 +72,21 @@ namespace Sirius.Tests
         }
 
         [Fact]
+        public void AFaultOnTheS3S2PathLeavesTheS2S1ReadingShown()
+        {
+            using (var program = new ProgramHarness("--mode AR --obstacle 60 --errors 04"))
+            {
+                OpenTestPage(program);
+                StartMeasuring(program);
+
+                // Sensor 3 is faulty: its paths show "Fault", the S2S1 path (74 cm) its distance.
+                Assert.Equal("Fault", program.Get<TextBox>("GF_M42_ind").Text);
+                Assert.Equal("75.0cm", program.Get<TextBox>("GF_M21_ind").Text);
+                StopMeasuring(program);
+            }
+        }
+
+        [Fact]
         public void TheLiveDisplayIsTheFrontOneForAFrontEcuAndTheRearOneAgainForARearEcuAfterIt()
         {
             // A manual front ECU holding the factory (rear) configuration: the display follows the ECU's mode.
